@@ -1,0 +1,65 @@
+using UnityEngine;
+using System.Collections;
+
+public class EnemyTank : MonoBehaviour {
+
+	GameObject tank;
+
+	GameObject point;
+	public GameObject missle;
+	public GameObject mainTank;
+	Vector3 dist;
+	bool isfiring;
+	bool fired;
+	bool check;
+	bool rr;
+	int count;
+	private Animator anim;
+	// Use this for initialization
+	void Start () {
+		tank = GameObject.Find("T80");
+		point = GameObject.Find("tankpoint");
+		isfiring = false;
+		anim = mainTank.gameObject.GetComponent<Animator>();
+	}
+	void FixedUpdate () {
+	}
+	// Update is called once per frame
+	void Update () {
+	
+		dist = tank.transform.position - transform.position;
+
+
+
+		if(Time.time > 105 && !fired ){
+				isfiring = true;
+				check = true;
+			}
+
+		if(isfiring){
+			fired = true;
+			GameObject bullet = (GameObject) Instantiate(missle,point.transform.position,point.transform.rotation);
+
+			StartCoroutine("wait");
+		}
+
+		if(!isfiring && check && !rr)
+		StartCoroutine("wait1");
+	}
+
+	IEnumerator wait(){
+		yield return new WaitForSeconds(.1f);
+		isfiring = false;
+
+	}
+	IEnumerator wait1(){
+		rr = true;
+		StartCoroutine("www");
+		yield return new WaitForSeconds(3f);
+		isfiring = true;
+	}
+	IEnumerator www(){
+		yield return new WaitForSeconds(5f);
+		rr = false;
+	}
+}

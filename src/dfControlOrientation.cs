@@ -1,0 +1,8 @@
+/// <summary>
+/// Horizontal is 0, so an unset field reads as Horizontal.
+/// </summary>
+public enum dfControlOrientation
+{
+	Horizontal = 0,
+	Vertical = 1
+}
