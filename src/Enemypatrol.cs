@@ -17,7 +17,7 @@ public class Enemypatrol : MonoBehaviour {
 	
 	}
 
-	void TriggerEnter(Collider col){
+	void OnTriggerEnter(Collider col){
 		if(col.gameObject.tag == "point1"){
 			transform.LookAt(point2.transform.position);
 			transform.position = Vector3.MoveTowards(transform.position, point2.transform.position,10f );

@@ -67,16 +67,16 @@ public class LevelComplete : MonoBehaviour {
 		if(isComplete){
 			Time.timeScale = 0;
 			if(Application.loadedLevelName == "1"){
-				PlayerPrefs.SetInt ("Mission02", 1);
+				PlayerPrefs.SetInt ("L2", 1);
 			}
 			if(Application.loadedLevelName == "2"){
-				PlayerPrefs.SetInt ("Mission03", 1);
+				PlayerPrefs.SetInt ("L3", 1);
 			}
 			if(Application.loadedLevelName == "3"){
-				PlayerPrefs.SetInt ("Mission04", 1);
+				PlayerPrefs.SetInt ("L4", 1);
 			}
 			if(Application.loadedLevelName == "4"){
-				PlayerPrefs.SetInt ("Mission05", 1);
+				PlayerPrefs.SetInt ("L5", 1);
 			}
 		}
 		

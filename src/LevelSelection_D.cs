@@ -65,10 +65,10 @@ public class LevelSelection_D : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		if(PlayerPrefs.GetString("MusicOn") == "True")
+		if(PlayerPrefs.GetInt("Music") == 1)
 					(this.audio).enabled = true;
 				
-		if(PlayerPrefs.GetString("MusicOn") == "False")
+		if(PlayerPrefs.GetInt("Music") == 0)
 					audio.enabled = false;
 
 		ab = 1;

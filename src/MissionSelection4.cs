@@ -100,10 +100,10 @@ public class MissionSelection4 : MonoBehaviour {
 	// Use this for initialization
 	public void Awake () {
 
-		if(PlayerPrefs.GetString("MusicOn") == "True")
+		if(PlayerPrefs.GetInt("Music") == 1)
 			this.audio.mute = false;
 		
-		if(PlayerPrefs.GetString("MusicOn") == "False")
+		if(PlayerPrefs.GetInt("Music") == 0)
 			this.audio.mute = true;
 	}
 	void Start() {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using CarControl = carControl2;
 
 public class TankConntrol2 : MonoBehaviour {
 

@@ -16,7 +16,7 @@ public Transform rightObj;
 	void Update () {
 	
 	}
-	 void OnAnimatorIk(){
+	 void OnAnimatorIK(int layerIndex){
 		anim.SetLayerWeight (0, 1);
 		anim.SetLookAtPosition (GameObject.Find ("Player").transform.position);
 		anim.SetIKPositionWeight (AvatarIKGoal.RightHand,1);

@@ -10,7 +10,7 @@ public float healt;
 		if (col.gameObject.tag == "Player") 
 		{
 			Destroy(gameObject);
-			healt+= 25f;
+			GameObject.Find ("Player").GetComponent<HealthManager1> ().health += 25f;
 		}
 	}
 	// Update is called once per frame

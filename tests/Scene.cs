@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Every test starts from a fresh engine: no objects, settings or records from the one before.
+public abstract class SceneTest : IDisposable
+{
+	protected SceneTest() { Host.Reset(); }
+	public void Dispose() { Host.Reset(); }
+
+	// An object of the scene with one script, its inspector values set by `set` before it wakes.
+	protected static T Add<T>(string name, Action<T> set = null) where T : Component
+	{
+		T script = null;
+		Host.Build(() => { script = new GameObject(name).AddComponent<T>(); if (set != null) set(script); });
+		return script;
+	}
+}
