@@ -52,7 +52,7 @@ public class FireMissle : MonoBehaviour {
 
 		}
 
-		if(!FireButton.tankFire){
+		else if(!FireButton.tankFire){
 					anim.SetBool("fire",false);
 		}
 

@@ -284,7 +284,7 @@ public class PauseGame : MonoBehaviour {
 
 			if(GUI.Button(menu,"",menuBGR))
 			{			
-				Application.LoadLevel("Mainmenu");
+				Application.LoadLevel("MainMenu");
 				ismenu = false;
 				ispaused = false;
 			}

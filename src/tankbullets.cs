@@ -27,7 +27,7 @@ public class tankbullets : MonoBehaviour
 		{
 			Destroy(this.gameObject);
 			Debug.Log("Player health decreasing");
- 			GameObject.Find("Player").GetComponent<HealthManager1>().HealthDecrease1();
+ 			GameObject.Find("Player").GetComponent<HealthManager1>().HealthDecrease();
 
 		}
     }

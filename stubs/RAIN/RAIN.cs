@@ -8,12 +8,18 @@ namespace RAIN.Core {
 
 	public class AIRig : MonoBehaviour {
 
-		public AI AI { get; } = new AI();
+		public AI AI { get; private set; } = new AI();
+
+		// Instantiate copies fields by reference; as Unity's copy does, each woken rig gets its own memory.
+		void Awake () { AI = new AI(AI); }
 	}
 
 	public class AI {
 
 		public RAIN.Memory.BasicMemory WorkingMemory { get; } = new RAIN.Memory.BasicMemory();
+
+		public AI () { }
+		internal AI (AI from) { WorkingMemory = new RAIN.Memory.BasicMemory(from.WorkingMemory); }
 	}
 }
 
@@ -22,6 +28,9 @@ namespace RAIN.Memory {
 	public class BasicMemory {
 
 		readonly Dictionary<string, object> items = new Dictionary<string, object>();
+
+		public BasicMemory () { }
+		internal BasicMemory (BasicMemory from) { items = new Dictionary<string, object>(from.items); }
 
 		public void SetItem<T> (string name, T value) {
 			items[name] = value;

@@ -38,7 +38,7 @@ namespace UnityEngine
 			copy.transform.rotation = rotation;
 			foreach (var pair in map)
 			{
-				if (pair.Value is Component) CopyFields(pair.Key, pair.Value, map);
+				if (pair.Value is Component && !(pair.Value is Transform)) CopyFields(pair.Key, pair.Value, map);
 			}
 			copy.Wake();
 			return map[original];

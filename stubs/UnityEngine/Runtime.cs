@@ -113,7 +113,10 @@ namespace UnityEngine
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 
-			foreach (MonoBehaviour b in Scripts(false)) { b.started = true; Call(b, "Start"); }
+			foreach (MonoBehaviour b in Scripts(false))
+			{
+				if (b && b.enabled && b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start"); }
+			}
 			Each("FixedUpdate");
 			foreach (Rigidbody r in objects.Where(g => g.inScene && g.activeInHierarchy).Select(g => g.rigidbody).Where(r => r && !r.isKinematic))
 			{

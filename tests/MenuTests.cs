@@ -1,0 +1,301 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// J1..J5: main menu, quit dialogs, weapon shop, mission select and level select.
+public class MenuTests : SceneTest
+{
+	static GameObject lastMusic;
+
+	// Button i of a screen is a 90x90 square in a row along the top; Tap clicks it for one frame.
+	static Rect B(int i) { return new Rect(i * 100, 0, 90, 90); }
+	static void Tap(int i) { Host.Click(i * 100 + 45, 45); Host.Step(); }
+	static Texture2D Tex(string name) { return new Texture2D(1, 1) { name = name }; }
+	static bool OnlyL2Open() { return !Drawn("lock2") && Drawn("lock3") && Drawn("lock4") && Drawn("lock5"); }
+	static bool Drawn(string name) { return Host.Textures.Any(t => t != null && t.name == name); }
+	static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+
+	// The build settings: 0 MainMenu, 1 MissionSelect, 2..6 the missions, 7 LevelSelect, 8 Equip, 9 Exit.
+	static void Scenes()
+	{
+		Host.Scene(0, "MainMenu", () =>
+		{
+			var menu = new GameObject("Menu");
+			menu.AddComponent<AudioSource>();
+			MainMenuGUI gui = menu.AddComponent<MainMenuGUI>();
+			gui.sound = new AudioClip { name = "click" };
+			gui.NewGameR = B(0);
+			gui.MusicR = gui.MusicOffR = B(1);
+			gui.SoundR = gui.SoundOffR = B(2);
+			gui.EquipR = B(3);
+			lastMusic = new GameObject("GameMusic");
+			lastMusic.AddComponent<AudioSource>();
+			lastMusic.AddComponent<MusicManager>().sound = new AudioClip { name = "theme" };
+			lastMusic.AddComponent<MyUnitySingleton>();
+		});
+		Host.Scene(1, "MissionSelect", () =>
+		{
+			var go = new GameObject("MissionSelect");
+			go.AddComponent<AudioSource>();
+			MissionSelection4 m = go.AddComponent<MissionSelection4>();
+			m.menuR = B(0);
+			m.startR = B(1);
+			m.no1R = B(2); m.no2R = B(3); m.no3R = B(4); m.no4R = B(5); m.no5R = B(6);
+			m.lock2Text = Tex("lock2"); m.lock3Text = Tex("lock3"); m.lock4Text = Tex("lock4"); m.lock5Text = Tex("lock5");
+		});
+		for (int i = 2; i <= 6; i++) Host.Scene(i, "Mission" + (i - 1), () => { });
+		Host.Scene(7, "LevelSelect", () =>
+		{
+			var go = new GameObject("LevelSelect");
+			go.AddComponent<AudioSource>();
+			LevelSelection_D l = go.AddComponent<LevelSelection_D>();
+			l.menuR = B(0);
+			l.GL1R = B(1); l.GL2R = B(2); l.GL3R = B(3); l.GL4R = B(4); l.GL5R = B(5);
+			l.lockTex2 = Tex("lock2"); l.lockTex3 = Tex("lock3"); l.lockTex4 = Tex("lock4"); l.lockTex5 = Tex("lock5");
+		});
+		Host.Scene(8, "Equip", () => { });
+		Host.Scene(9, "Exit", () =>
+		{
+			ExitGameGUI e = new GameObject("Exit").AddComponent<ExitGameGUI>();
+			e.yesR = B(0);
+			e.noR = B(1);
+		});
+	}
+
+	[Fact]
+	public void J1_MainMenu_ButtonsSwitchMusicSoundAndScenes()
+	{
+		Scenes();
+		PlayerPrefs.SetInt("Music", 1);
+		PlayerPrefs.SetInt("loaded", 5);
+		Host.Load(0);
+		Host.Step();
+		GameObject music = lastMusic;
+		Assert.Equal("theme", music.audio.clip.name);
+		Assert.True(music.audio.isPlaying);
+		Tap(1);
+		Assert.False(music.audio.isPlaying);
+		Assert.Equal(0, Pref("Music"));
+		Tap(1);
+		Assert.True(music.audio.isPlaying);
+		Assert.Equal(1, Pref("Music"));
+		Tap(2);
+		Assert.Equal(1, Pref("Sound"));
+		Tap(2);
+		Assert.Equal(0, Pref("Sound"));
+		int clicks = Host.OneShots.Count;
+		Tap(0);
+		Assert.Equal("MissionSelect", Application.loadedLevelName);
+		Assert.Equal(clicks + 1, Host.OneShots.Count);
+		Host.Load(0);
+		Host.Step();
+		// The first GameMusic lives on and keeps playing; the new scene's copy is removed.
+		Assert.True(music && music.audio.isPlaying && lastMusic == null);
+		Tap(3);
+		Assert.Equal("Equip", Application.loadedLevelName);
+		Host.Load(0);
+		Host.Press(KeyCode.Escape);
+		Host.Step();
+		Assert.Equal("Exit", Application.loadedLevelName);
+		Assert.Equal(0, Pref("loaded"));
+	}
+
+	[Fact]
+	public void J1_MainMenu_SoundOneSilencesClickAndMusicZeroKeepsClip()
+	{
+		Scenes();
+		PlayerPrefs.SetInt("Sound", 1);
+		Host.Load(0);
+		Host.Step();
+		Assert.Null(lastMusic.audio.clip);
+		Assert.Contains("Music Off", Host.Texts);
+		Assert.DoesNotContain("Music", Host.Texts);
+		Tap(0);
+		Assert.Equal("MissionSelect", Application.loadedLevelName);
+		Assert.Empty(Host.OneShots);
+	}
+
+	// Issue 5: the menu's Music choice (int "Music") must reach the select screens.
+	[Fact]
+	public void J1_MainMenu_MusicOffMutesSelectScreens()
+	{
+		Scenes();
+		PlayerPrefs.SetInt("Music", 1);
+		Host.Load(0);
+		Host.Step();
+		Tap(1);
+		Tap(0);
+		Host.Step();
+		Assert.True(GameObject.Find("MissionSelect").audio.mute);
+		Host.Load(7);
+		Host.Step();
+		Assert.False(GameObject.Find("LevelSelect").audio.enabled);
+	}
+
+	[Fact]
+	public void J2_QuitDialogs_ExitSceneShowsAdAndAnswers()
+	{
+		Scenes();
+		StartApp.StartAppWrapper.showRequests = 0;
+		PlayerPrefs.SetInt("loaded", 7);
+		Host.Load(9);
+		Host.Step();
+		Assert.Equal(1, StartApp.StartAppWrapper.showRequests);
+		Assert.Equal(0f, Time.timeScale);
+		Tap(0);
+		Assert.Equal(1, Host.Quits);
+		Host.Press(KeyCode.Escape);
+		Host.Step();
+		Assert.Equal(7, Application.loadedLevel);
+		Host.Load(9);
+		Tap(1);
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J2_QuitDialogs_InGameQuitHoldsTimeUntilAnswered()
+	{
+		Add<InExitGameGUI>("Quit", g => { g.yesR = B(0); g.noR = B(1); });
+		Host.Step();
+		InExitGameGUI.isQuit = true;
+		Host.Step(3);
+		Assert.Equal(0f, Time.timeScale);
+		Tap(1);
+		Host.Step();
+		Assert.False(InExitGameGUI.isQuit);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(0, Host.Quits);
+		InExitGameGUI.isQuit = true;
+		Tap(0);
+		Assert.Equal(1, Host.Quits);
+	}
+
+	// The shop scene: the four weapons around the turning camera that carries EquipScript.
+	static EquipScript Shop()
+	{
+		Scenes();
+		EquipScript shop = null;
+		Host.Build(() =>
+		{
+			var m4 = new GameObject("M4A1 Sopmod");
+			m4.transform.position = new Vector3(0, 0, 10);
+			m4.AddComponent<Animation>();
+			new GameObject("M4A1_Sopmod_Iron_Sight").transform.parent = m4.transform;
+			new GameObject("ACOG Sight").transform.parent = m4.transform;
+			new GameObject("Shotgun").transform.position = new Vector3(10, 0, 0);
+			new GameObject("Pistol").transform.position = new Vector3(-10, 0, 0);
+			new GameObject("DM51A1").transform.position = new Vector3(0, 0, -10);
+			shop = new GameObject("Shop").AddComponent<EquipScript>();
+			shop.NextR = B(0);
+			shop.PreviousR = B(1);
+			shop.ScopeR = B(2);
+			shop.EqScopeR = shop.EqShotR = shop.EqPistolR = shop.EqGrenadeR = B(3);
+			shop.BackR = B(4);
+		});
+		Host.Step();
+		return shop;
+	}
+
+	[Fact]
+	public void J3_WeaponShop_CyclesWeaponsAndBuysWithXp()
+	{
+		PlayerPrefs.SetInt("TotalExperience", 2500);
+		EquipScript shop = Shop();
+		Assert.Contains("XP: 2500", Host.Texts);
+		Tap(1);
+		Assert.Equal(4, shop.weaponNum);
+		Tap(0);
+		Tap(0);
+		Assert.Equal(2, shop.weaponNum);
+		Host.Step(200);
+		Assert.True(shop.transform.forward.x > 0.9f);
+		Tap(3);
+		Assert.Equal(500, Pref("TotalExperience"));
+		Assert.Equal(1, Pref("ShotEquip"));
+		Assert.Equal(1, Pref("ShotPurchased"));
+		Host.Step();
+		Assert.Contains("ShotGun", Host.Texts);
+		Tap(4);
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J3_WeaponShop_ScopeAndGrenadeOnlyForTheirPrice()
+	{
+		PlayerPrefs.SetInt("TotalExperience", 1200);
+		Shop();
+		Tap(2);
+		Assert.True(GameObject.Find("M4A1 Sopmod").animation.IsPlaying("DisplayAnim"));
+		Assert.Contains("Scope Price: 1000", Host.Texts);
+		Tap(3);
+		Assert.Equal(200, Pref("TotalExperience"));
+		Assert.Equal(1, Pref("ScopeEquip"));
+		Assert.Equal(1, Pref("ScopePurchased"));
+		Host.Step();
+		Assert.Contains("M4-Rifle(Scoped)", Host.Texts);
+		Tap(1);
+		Assert.Contains("Price: 1500", Host.Texts);
+		Assert.DoesNotContain("Equip", Host.Texts);
+		Tap(3);
+		Assert.Equal(200, Pref("TotalExperience"));
+		Assert.Equal(0, Pref("GrenadeEquip"));
+	}
+
+	[Fact]
+	public void J4_MissionSelect_PicksMissionStartsItAndGoesBack()
+	{
+		Scenes();
+		PlayerPrefs.SetInt("L2", 1);
+		Host.Load(1);
+		Host.Step();
+		Assert.True(OnlyL2Open());
+		Tap(3);
+		Assert.Equal(2, Pref("mission"));
+		Tap(1);
+		Assert.Equal(3, Application.loadedLevel);
+		Host.Load(1);
+		Tap(0);
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void J4_MissionSelect_LockedMissionDoesNotStart()
+	{
+		Scenes();
+		PlayerPrefs.SetInt("L2", 1);
+		PlayerPrefs.SetInt("L4", 1);
+		Host.Load(1);
+		foreach (int n in new[] { 3, 5 })
+		{
+			Tap(n + 1);
+			Tap(1);
+			Assert.Equal(1, Application.loadedLevel);
+		}
+		Tap(2);
+		Tap(1);
+		Assert.Equal(2, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void J5_LevelSelect_OpenLevelsLoadLockedOnesDoNot()
+	{
+		Scenes();
+		PlayerPrefs.SetInt("L2", 1);
+		Host.Load(7);
+		Host.Step();
+		Assert.True(OnlyL2Open());
+		Tap(3);
+		Assert.Equal(7, Application.loadedLevel);
+		Tap(2);
+		Assert.Equal(3, Application.loadedLevel);
+		Host.Load(7);
+		Tap(1);
+		Assert.Equal(2, Application.loadedLevel);
+		Host.Load(7);
+		Tap(0);
+		Assert.Equal(0, Application.loadedLevel);
+		Add<tempScript>("Temp", t => t.tempR = B(9));
+		Tap(9);
+		Assert.Equal(1, Application.loadedLevel);
+	}
+}
