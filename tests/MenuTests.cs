@@ -7,9 +7,6 @@ public class MenuTests : SceneTest
 {
 	static GameObject lastMusic;
 
-	// Button i of a screen is a 90x90 square in a row along the top; Tap clicks it for one frame.
-	static Rect B(int i) { return new Rect(i * 100, 0, 90, 90); }
-	static void Tap(int i) { Host.Click(i * 100 + 45, 45); Host.Step(); }
 	static Texture2D Tex(string name) { return new Texture2D(1, 1) { name = name }; }
 	static bool OnlyL2Open() { return !Drawn("lock2") && Drawn("lock3") && Drawn("lock4") && Drawn("lock5"); }
 	static bool Drawn(string name) { return Host.Textures.Any(t => t != null && t.name == name); }

@@ -6,9 +6,6 @@ public class MissionTests : SceneTest
 {
 	static AdmobVNTIS_Interstitial ad;
 
-	// Button i of a screen is a 90x90 square in a row along the top; Tap clicks it for one frame.
-	static Rect B(int i) { return new Rect(i * 100, 0, 90, 90); }
-	static void Tap(int i) { Host.Click(i * 100 + 45, 45); Host.Step(); }
 	static T Get<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
 	static bool HudOn() { return Get<time>("Time").enabled || Get<health>("Health").enabled || Get<TouchController>("CF-FPP").enabled || Get<PauseGame>("Pause & Quit").enabled; }
 

@@ -17,4 +17,8 @@ public abstract class SceneTest : IDisposable
 		Host.Build(() => { script = new GameObject(name).AddComponent<T>(); if (set != null) set(script); });
 		return script;
 	}
+
+	// Button i of a row of 90-unit buttons, and a click on it followed by one frame.
+	protected static Rect B(int i) { return new Rect(i * 100, 0, 90, 90); }
+	protected static void Tap(int i) { Host.Click(i * 100 + 45, 45); Host.Step(); }
 }

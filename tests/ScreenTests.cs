@@ -9,7 +9,7 @@ public class ScreenTests : SceneTest
 
 	// Buttons in a row, 1280x800 native; Tap clicks button i and plays one frame.
 	static Rect R(int i) { return new Rect(10 + 140 * i, 100, 100, 80); }
-	static void Tap(int i) { Host.Click(60 + 140 * i, 140); Host.Step(); }
+	static new void Tap(int i) { Host.Click(60 + 140 * i, 140); Host.Step(); }
 	static string On(params GameObject[] g) { return string.Concat(g.Select(o => o.activeInHierarchy ? "1" : "0")); }
 	static Texture2D Lock(string n) { return new Texture2D(1, 1) { name = n }; }
 	static string Locks() { return string.Join(",", Host.Textures.Select(t => t.name)); }
