@@ -249,7 +249,6 @@ namespace UnityEngine
 			MethodInfo m = Runtime.Find(GetType(), methodName, 0);
 			return m == null ? null : StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public sealed class Transform : Component, IEnumerable
