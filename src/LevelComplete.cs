@@ -128,7 +128,7 @@ public class LevelComplete : MonoBehaviour {
 			if(GUI.Button(MainMenuR, "Exit", MainMenu)){
 				Application.LoadLevel("MainMenu");
 			}
-			if (Application.loadedLevel!=5){ 
+			if (Application.loadedLevel!=6){ 
 				if(GUI.Button(NextR, "Start Mission", Next)){
 					Time.timeScale = 1;
 					if ( Application.loadedLevel >= PlayerPrefs.GetInt("LevelUnlocked")){

@@ -150,7 +150,7 @@ public class MainMenuGUI : MonoBehaviour
 
                 if (GUI.Button(SoundOffR, "Sound Off", SoundOff))
                 {
-                    audio.mute = true;
+                    audio.mute = false;
                     PlayerPrefs.SetInt("Sound", 0);
                     Debug.Log(PlayerPrefs.GetInt("Sound"));
                 }
@@ -158,7 +158,7 @@ public class MainMenuGUI : MonoBehaviour
             }
             else if (GUI.Button(SoundR, "Sound", Sound))
             {
-                audio.mute = false;
+                audio.mute = true;
                 PlayerPrefs.SetInt("Sound", 1);
                 Debug.Log(PlayerPrefs.GetInt("Sound"));
             }

@@ -139,6 +139,9 @@ public class guncamera : MonoBehaviour {
 
 
         transform.RotateAround(gun.position, Vector3.up, 20 * Time.deltaTime);
+        gun1 = false;
+        gun2 = false;
+        gun3 = false;
 
         if (gunnumber == 0)
         {

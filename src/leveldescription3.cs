@@ -38,6 +38,11 @@ public class leveldescription3 : MonoBehaviour {
 		timer -= Time.deltaTime;
 		if (isokay||timer<=0) {
 			Time.timeScale = 1;
+			GameObject.Find ("Pause & Quit").GetComponent<PauseGame>().enabled =true;
+			GameObject.Find ("Health").GetComponent<health>().enabled =true;
+			GameObject.Find ("CF-FPP").GetComponent<TouchController>().enabled =true;
+			GameObject.Find ("Score").GetComponent<score>().enabled =true;
+			GameObject.Find ("Time").GetComponent<time>().enabled =true;
 			
 		}
 	}

@@ -100,6 +100,7 @@ public class score : MonoBehaviour {
 				if(tim <=0.0f)
 				{
 					compe = true;
+					PlayerPrefs.SetInt("l3",3);
 				}
 			}
 		}

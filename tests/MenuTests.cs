@@ -78,8 +78,10 @@ public class MenuTests : SceneTest
 		Assert.Equal(1, Pref("Music"));
 		Tap(2);
 		Assert.Equal(1, Pref("Sound"));
+		Assert.True(GameObject.Find("Menu").audio.mute);
 		Tap(2);
 		Assert.Equal(0, Pref("Sound"));
+		Assert.False(GameObject.Find("Menu").audio.mute);
 		int clicks = Host.OneShots.Count;
 		Tap(0);
 		Assert.Equal("MissionSelect", Application.loadedLevelName);

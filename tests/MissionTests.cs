@@ -53,6 +53,11 @@ public class MissionTests : SceneTest
 		Assert.True(ad.requests > 0);
 		Tap(0);
 		Assert.Equal(2, Application.loadedLevel);
+		Time.timeScale = 1f;
+		Level(3, "levels3", Hud);
+		Get<score>("Score").GameScore = 1700;
+		Host.Step(1, 4f);
+		Assert.Equal(3, PlayerPrefs.GetInt("l3"));
 	}
 
 	[Fact]
@@ -112,10 +117,11 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_MissionComplete_LastMissionGives2000StartAgainAndExit()
+	public void J11_MissionComplete_LastMissionGives2000NoNextStartAgainAndExit()
 	{
 		LevelComplete c = Complete(6, "5");
 		Assert.Equal(2000, PlayerPrefs.GetInt("TotalExperience"));
+		Assert.DoesNotContain("Start Mission", Host.Texts);
 		Tap(0);
 		Assert.Equal(6, Application.loadedLevel);
 		Assert.True(c == null);
@@ -124,6 +130,12 @@ public class MissionTests : SceneTest
 		LevelComplete.isComplete = true;
 		Tap(1);
 		Assert.Equal(0, Application.loadedLevel);
+		// Mission "4" (index 5) offers the last one.
+		Host.Scene(6, "5", () => { });
+		Complete(5, "4");
+		Assert.Contains("Next Mission: 05", Host.Texts);
+		Tap(2);
+		Assert.Equal(6, Application.loadedLevel);
 	}
 
 	[Fact]

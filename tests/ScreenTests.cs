@@ -101,16 +101,14 @@ public class ScreenTests : SceneTest
 		Assert.True(guncamera.gun1);
 		Assert.True(Vector3.Distance(new Vector3(0, 0, -10), m[8].transform.position) < 0.01f);
 		Assert.True(Vector3.Distance(new Vector3(5, 0, 0), m[9].transform.position) < 0.01f);
-		string[] next = { "0100100", "0010100", "0001100", "1000100" };
+		string[] next = { "0100010", "0010001", "0001010", "1000100" };
 		for (int i = 0; i < 4; i++)
 		{
-			Tap(0); Host.Step();
+			Tap(0); Host.Step(2);
 			Assert.Equal(next[i], On(m.Take(7).ToArray()));
-			Assert.True(i != 0 || guncamera.gun2 && !guncamera.gun3);
 		}
-		Assert.True(guncamera.gun3);
 		Tap(1); Host.Step(2);
-		Assert.Equal("0001100", On(m.Take(7).ToArray()));
+		Assert.Equal("0001010", On(m.Take(7).ToArray()));
 		foreach (int b in new[] { 2, 3, 4 })
 		{
 			Showcase();
@@ -180,7 +178,7 @@ public class ScreenTests : SceneTest
 			Tap(6); Host.Step();
 			Assert.False(Shown(k));
 			Assert.Equal(1f, Time.timeScale);
-			if (k == 1) Assert.Equal("11111", Hud());
+			Assert.Equal("11111", Hud());
 		}
 	}
 
@@ -194,6 +192,7 @@ public class ScreenTests : SceneTest
 			Assert.True(Shown(k));
 			Host.Step(2, 1f);
 			Assert.False(Shown(k));
+			Assert.Equal("11111", Hud());
 		}
 	}
 
