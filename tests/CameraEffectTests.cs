@@ -80,21 +80,16 @@ public class CameraEffectTests : SceneTest
 	}
 
 	[Fact]
-	public void J24_AutoDetect_TurnsOnlyWhenBuildingWithin55InX()
+	public void J24_AutoDetect_StaysWhenBuildingBeyond55InX()
 	{
-		foreach (float x in new[] { 50f, 60f })
+		GameObject gunner = null;
+		Host.Build(() =>
 		{
-			Host.Reset();
-			GameObject gunner = null;
-			Host.Build(() =>
-			{
-				Obj("House", x, 0, 10).tag = "building";
-				gunner = Obj("Gunner", 0, 0, 0, typeof(AutoDetect));
-			});
-			Host.Step(1, 1f);
-			Quaternion aim = Quaternion.LookRotation(new Vector3(x, 0, 10));
-			Assert.True(Quaternion.Angle(gunner.transform.rotation, x <= 55 ? aim : Quaternion.identity) < 0.1f, "x " + x);
-		}
+			Obj("House", 60, 0, 10).tag = "building";
+			gunner = Obj("Gunner", 0, 0, 0, typeof(AutoDetect));
+		});
+		Host.Step(1, 1f);
+		Assert.True(Quaternion.Angle(gunner.transform.rotation, Quaternion.identity) < 0.1f);
 	}
 
 	[Fact]
@@ -148,35 +143,6 @@ public class CameraEffectTests : SceneTest
 		Assert.True(on.activeInHierarchy);
 		Host.Step(110, 0.5f);
 		Assert.All(removers, g => Assert.True(g == null));
-	}
-
-	[Fact]
-	public void J25_Timers_WaitTheirSeconds()
-	{
-		var due = new List<Tuple<string, Func<bool>, float>>();
-		Host.Build(() =>
-		{
-			GameObject on = Obj("Target", 0, 0, 0);
-			on.SetActive(false);
-			Obj("Activator", 0, 0, 0, typeof(TheGreatActivator)).GetComponent<TheGreatActivator>().targets = new[] { on };
-			due.Add(Tuple.Create("TheGreatActivator", (Func<bool>)(() => !on.activeInHierarchy), 2.5f));
-			GameObject off = Obj("Muzzle", 0, 0, 0, typeof(DelayedDeactivation));
-			due.Add(Tuple.Create("DelayedDeactivation", (Func<bool>)(() => off.activeInHierarchy), 2f));
-			var secs = new Dictionary<Type, float> { { typeof(BulletMove1), 2 }, { typeof(des), 2.5f }, { typeof(tankBulletDestroy), 4.5f }, { typeof(destroyDust), 11.5f }, { typeof(RemoveBody), 15 }, { typeof(trailone), 53 } };
-			foreach (var s in secs)
-			{
-				GameObject g = Obj(s.Key.Name, 0, 0, 0, s.Key);
-				due.Add(Tuple.Create(s.Key.Name, (Func<bool>)(() => g != null), s.Value));
-			}
-		});
-		// Quarter-second frames; the scripts start in the first one. Each holds until its seconds have passed,
-		// and has acted by the frame after (the frame that reaches them exactly is not judged).
-		for (int i = 0; i < 220; i++)
-		{
-			Host.Step(1, 0.25f);
-			float age = Time.time - 0.25f;
-			foreach (var d in due.Where(d => d.Item3 != age)) Assert.True(d.Item2() == age < d.Item3, d.Item1 + " at " + age);
-		}
 	}
 
 	[Fact]

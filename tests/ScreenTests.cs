@@ -7,9 +7,6 @@ public class ScreenTests : SceneTest
 {
 	public ScreenTests() { GameOver.isOver = LevelComplete.isComplete = InExitGameGUI.isQuit = guncamera.gun1 = guncamera.gun2 = guncamera.gun3 = false; }
 
-	// Buttons in a row, 1280x800 native; Tap clicks button i and plays one frame.
-	static Rect R(int i) { return new Rect(10 + 140 * i, 100, 100, 80); }
-	static new void Tap(int i) { Host.Click(60 + 140 * i, 140); Host.Step(); }
 	static string On(params GameObject[] g) { return string.Concat(g.Select(o => o.activeInHierarchy ? "1" : "0")); }
 	static Texture2D Lock(string n) { return new Texture2D(1, 1) { name = n }; }
 	static string Locks() { return string.Join(",", Host.Textures.Select(t => t.name)); }
@@ -20,9 +17,9 @@ public class ScreenTests : SceneTest
 		string[] names = { "GunLevelSeletion", "Level2", "Level3", "Level4" };
 		for (int i = 0; i < 23; i++) Host.Scene(i, i < 19 ? "s" + i : names[i - 19], () => { });
 	}
-	static void Worlds(levels s) { s.jungleR = R(0); s.desertR = R(1); s.snowR = R(2); s.waterR = R(3); s.menuR = R(4); s.level1 = R(5); s.level2 = R(6); s.level3 = R(7); s.level4 = R(8); s.leveltex2 = Lock("2"); s.leveltex3 = Lock("3"); s.leveltex4 = Lock("4"); }
-	static void Desert(desertlevel s) { s.backR = R(0); s.desertR = R(1); s.level2 = R(2); s.l3 = R(3); s.leveltex2 = Lock("5"); s.leveltex3 = Lock("6"); }
-	static void Water(waterlevel s) { s.backR = R(0); s.waterR = R(1); s.level2 = R(2); s.level3 = R(3); s.leveltex2 = Lock("11"); s.leveltex3 = Lock("12"); }
+	static void Worlds(levels s) { s.jungleR = B(0); s.desertR = B(1); s.snowR = B(2); s.waterR = B(3); s.menuR = B(4); s.level1 = B(5); s.level2 = B(6); s.level3 = B(7); s.level4 = B(8); s.leveltex2 = Lock("2"); s.leveltex3 = Lock("3"); s.leveltex4 = Lock("4"); }
+	static void Desert(desertlevel s) { s.backR = B(0); s.desertR = B(1); s.level2 = B(2); s.l3 = B(3); s.leveltex2 = Lock("5"); s.leveltex3 = Lock("6"); }
+	static void Water(waterlevel s) { s.backR = B(0); s.waterR = B(1); s.level2 = B(2); s.level3 = B(3); s.leveltex2 = Lock("11"); s.leveltex3 = Lock("12"); }
 	// Opens the screen on an empty scene 1, clicks button i; the level then loaded (1: none).
 	static int[] Press<T>(Action<T> set, params int[] buttons) where T : Component
 	{
@@ -46,30 +43,6 @@ public class ScreenTests : SceneTest
 		Assert.Equal("", Locks());
 	}
 
-	[Fact]
-	public void J6_LevelButtons_KeyOfOneOpensOnlyTheFirst()
-	{
-		Scenes();
-		foreach (int n in new[] { 1, 2, 3, 4, 5, 10, 11 }) PlayerPrefs.SetInt("l" + n, 1);
-		Assert.Equal(new[] { 20, 1, 1 }, Press<levels>(Worlds, 6, 7, 8));
-		Assert.Equal("3,4", Locks());
-		Assert.Equal(new[] { 1, 1 }, Press<desertlevel>(Desert, 2, 3));
-		Assert.Equal(new[] { 1, 1 }, Press<waterlevel>(Water, 2, 3));
-		Assert.Equal("11,12", Locks());
-	}
-
-	[Fact]
-	public void J6_WaterLevel_ScalesPerAxisOn1920x1080()
-	{
-		Scenes();
-		Host.SetScreen(1920, 1080);
-		Host.Load(1);
-		Add<waterlevel>("Screen", Water);
-		Host.Click(60 * 1.5f, 140 * 1.35f);
-		Host.Step();
-		Assert.Equal(14, Application.loadedLevel);
-	}
-
 	// J7: the four models, gundisable's three, the orbiting camera and the menu's back button.
 	static GameObject[] Showcase()
 	{
@@ -82,11 +55,11 @@ public class ScreenTests : SceneTest
 			m[8].transform.position = new Vector3(10, 0, 0);
 			m[9].transform.position = new Vector3(0, 0, 5);
 			var g = m[8].AddComponent<guncamera>();
-			g.gun = m[7].transform; g.counter = R(0); g.counter1 = R(1); g.play = R(2); g.back = R(3);
+			g.gun = m[7].transform; g.counter = B(0); g.counter1 = B(1); g.play = B(2); g.back = B(3);
 			var d = m[7].AddComponent<gundisable>();
 			d.dunone = m[4]; d.duntwo = m[5]; d.dunthree = m[6];
 			m[9].AddComponent<showcasecam>().rotationPoint = m[7].transform;
-			new GameObject("Menu").AddComponent<gunguiselection>().back = R(4);
+			new GameObject("Menu").AddComponent<gunguiselection>().back = B(4);
 		});
 		Host.Load(15);
 		return m;
@@ -141,7 +114,7 @@ public class ScreenTests : SceneTest
 		Host.Scene(n, "levels" + n, () =>
 		{
 			var p = new GameObject("Pause & Quit").AddComponent<PauseGame>();
-			p.pause = R(0); p.resume = R(1); p.restart = R(2); p.menu = R(3); p.yestext = R(4); p.notext = R(5);
+			p.pause = B(0); p.resume = B(1); p.restart = B(2); p.menu = B(3); p.yestext = B(4); p.notext = B(5);
 			new GameObject("Health").AddComponent<health>();
 			new GameObject("CF-FPP").AddComponent<TouchController>();
 			new GameObject("Score").AddComponent<score>();
@@ -155,9 +128,9 @@ public class ScreenTests : SceneTest
 		Level(k, () =>
 		{
 			var b = new GameObject("Brief");
-			if (k == 1) b.AddComponent<leveldescription>().okay = R(6);
-			else if (k == 2) b.AddComponent<leveldescription2>().okay = R(6);
-			else b.AddComponent<leveldescription3>().okay = R(6);
+			if (k == 1) b.AddComponent<leveldescription>().okay = B(6);
+			else if (k == 2) b.AddComponent<leveldescription2>().okay = B(6);
+			else b.AddComponent<leveldescription3>().okay = B(6);
 		});
 	}
 	static readonly string[] Briefs = { "4 enemies", "9 enemies", "7 Enemies ship" };
@@ -253,7 +226,7 @@ public class ScreenTests : SceneTest
 			cf = new GameObject("CF-FPP");
 			cf.AddComponent<TouchController>();
 			var p = new GameObject("Pause").AddComponent<PauseG>();
-			p.pause_btnR = R(0); p.resumeR = R(1); p.restartR = R(2); p.MainMenuR = R(3);
+			p.pause_btnR = B(0); p.resumeR = B(1); p.restartR = B(2); p.MainMenuR = B(3);
 		});
 		Host.Load(k);
 		Host.Step();

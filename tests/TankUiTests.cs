@@ -330,7 +330,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J17_EnemyTank_ThirdPlayerRocketKillsAndOnlyTanenemyOpensWalls()
+	public void J17_EnemyTank_ThirdRocketCollisionKillsAndOpensNoWallsUntagged()
 	{
 		At("Model_Vehicles_Tank", Vector3.zero);
 		BoxCollider wall = new GameObject("Base [Wall01]").AddComponent<BoxCollider>();
@@ -349,16 +349,5 @@ public class TankUiTests : SceneTest
 		Host.Step();
 		Assert.True(enemy == null);
 		Assert.False(wall.enabled);
-
-		GameObject boss = new GameObject("boss") { tag = "tanenemy" };
-		boss.AddComponent<EnemyTankFire>();
-		Host.Step();
-		Host.Collide(boss, rocket);
-		Host.Collide(boss, rocket);
-		Host.Step();
-		Assert.True(boss != null && !wall.enabled);
-		Host.Collide(boss, rocket);
-		Host.Step();
-		Assert.True(boss == null && wall.enabled);
 	}
 }

@@ -28,7 +28,6 @@ namespace StartApp {
 	public static class StartAppWrapper {
 
 		public static int showRequests;
-		public static int loadRequests;
 
 		public static void showAd () {
 			showRequests++;
@@ -36,8 +35,7 @@ namespace StartApp {
 		}
 
 		public static void loadAd () {
-			loadRequests++;
-			Debug.Log("StartAppWrapper stand-in: load ad request " + loadRequests);
+			Debug.Log("StartAppWrapper stand-in: load ad request");
 		}
 	}
 }

@@ -54,7 +54,6 @@ public class TouchStick {
 
 	// Host side.
 	public void SetVec (Vector2 v) { pressed = true; vec = v; }
-	public void Release () { pressed = false; vec = Vector2.zero; }
 }
 
 public class TouchZone {

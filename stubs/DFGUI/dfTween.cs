@@ -18,12 +18,4 @@ public class dfTweenVector3 : dfTweenPlayableBase {
 public class dfTweenGroup : dfTweenPlayableBase {
 
 	public List<dfTweenPlayableBase> Tweens = new List<dfTweenPlayableBase>();
-
-	// Playing the group plays each of its tweens.
-	public override void Play () {
-		base.Play();
-		foreach (dfTweenPlayableBase tween in Tweens) {
-			if (tween != null && tween != this) tween.Play();
-		}
-	}
 }

@@ -54,7 +54,7 @@ namespace UnityEngine
 		public void Stop() { playing = null; }
 	}
 
-	public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
+	public enum AvatarIKGoal { RightHand }
 
 	public class Animator : Behaviour
 	{
@@ -69,7 +69,6 @@ namespace UnityEngine
 		public void SetBool(string name, bool value) { bools[name] = value; }
 		public bool GetBool(string name) { return bools.ContainsKey(name) && bools[name]; }
 		public void SetLayerWeight(int layerIndex, float weight) { layerWeights[layerIndex] = weight; }
-		public float GetLayerWeight(int layerIndex) { return layerWeights.ContainsKey(layerIndex) ? layerWeights[layerIndex] : 0f; }
 		public void SetLookAtPosition(Vector3 position) { lookAtPosition = position; }
 		public void SetIKPositionWeight(AvatarIKGoal goal, float value) { ikPositionWeights[goal] = value; }
 		public float GetIKPositionWeight(AvatarIKGoal goal) { return ikPositionWeights.ContainsKey(goal) ? ikPositionWeights[goal] : 0f; }
@@ -87,14 +86,13 @@ namespace UnityEngine
 		public void AddTorque(Vector3 torque) { angularVelocity += torque; }
 	}
 
-	public class Collider : Component { public bool enabled = true, isTrigger; }
+	public class Collider : Component { public bool enabled = true; }
 	public class BoxCollider : Collider { }
 
 	public class Collision
 	{
 		public Collision(GameObject other) { gameObject = other; }
 		public GameObject gameObject { get; private set; }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public struct Ray
@@ -103,12 +101,7 @@ namespace UnityEngine
 		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
 	}
 
-	public struct RaycastHit
-	{
-		public Vector3 point;
-		public float distance;
-		public Collider collider;
-	}
+	public struct RaycastHit { }
 
 	public static class Physics
 	{
@@ -139,7 +132,6 @@ namespace UnityEngine
 	public class Light : Behaviour { public float intensity = 1f; }
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material = new Material();
 	}
 
@@ -154,12 +146,9 @@ namespace UnityEngine
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static int depth;
 
-		public static void Box(Rect position, string text) { Host.Texts.Add(text); }
 		public static void Box(Rect position, string text, GUIStyle style) { Host.Texts.Add(text); }
-		public static void Label(Rect position, string text) { Host.Texts.Add(text); }
 		public static void Label(Rect position, string text, GUIStyle style) { Host.Texts.Add(text); }
 		public static void DrawTexture(Rect position, Texture image) { Host.Textures.Add(image); }
-		public static bool Button(Rect position, string text) { return Button(position, text, null); }
 		// True in the frame in which the host's click falls in the rect, as GUI.matrix puts it on the screen.
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{

@@ -34,7 +34,6 @@ namespace UnityEngine
 			Runtime.scenes.Clear();
 			Runtime.resources.Clear();
 			Runtime.intPrefs.Clear();
-			Runtime.stringPrefs.Clear();
 			Runtime.nextKeys.Clear();
 			Runtime.axes.Clear();
 			Runtime.nextClick = null;

@@ -17,7 +17,6 @@ namespace UnityEngine
 		internal static readonly Dictionary<int, KeyValuePair<string, Action>> scenes = new Dictionary<int, KeyValuePair<string, Action>>();
 		internal static readonly Dictionary<string, Object> resources = new Dictionary<string, Object>();
 		internal static readonly Dictionary<string, int> intPrefs = new Dictionary<string, int>();
-		internal static readonly Dictionary<string, string> stringPrefs = new Dictionary<string, string>();
 		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>(), nextKeys = new HashSet<KeyCode>();
 		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		internal static Vector2? click, nextClick;
@@ -207,7 +206,7 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, Space = 32, A = 97, D = 100, S = 115, W = 119, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
+	public enum KeyCode { Escape = 27, D = 100, Mouse1 = 324 }
 
 	public static class Input
 	{
@@ -254,11 +253,6 @@ namespace UnityEngine
 			return Runtime.intPrefs.TryGetValue(key, out v) ? v : defaultValue;
 		}
 		public static void SetInt(string key, int value) { Runtime.intPrefs[key] = value; }
-		public static string GetString(string key)
-		{
-			string v;
-			return Runtime.stringPrefs.TryGetValue(key, out v) ? v : "";
-		}
 	}
 
 	public static class Resources
