@@ -15,13 +15,14 @@ public class AutoDetect : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		differnce = building.transform.position - transform.position;
+		if(building)
+			differnce = building.transform.position - transform.position;
 		Debug.Log (""+differnce);
 	
 	}
 
 	void LateUpdate(){
-			if(differnce.x <= 55 && building){
+			if(differnce.x >= -55 && differnce.x <= 55 && building){
 		
 			Quaternion rot1 = Quaternion.LookRotation(building.transform.position - transform.position);
 			transform.rotation = Quaternion.Slerp(transform.rotation, rot1, Time.deltaTime );

@@ -13,7 +13,7 @@ public class FireButton : MonoBehaviour {
 	private bool re_disbled;
 	private int num;
 	
-	void start () {
+	void Start () {
 	
 		fire = false;
 		tankFire = false;

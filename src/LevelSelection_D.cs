@@ -179,7 +179,7 @@ public class LevelSelection_D : MonoBehaviour {
 		
 		
 		
-		if( PlayerPrefs.GetInt("L6") == 1)
+		if( PlayerPrefs.GetInt("L6") == 1 && GUI.Button(GL6R,"",GL6Tex))
 		{
 
 			Application.LoadLevel(0);

@@ -284,6 +284,7 @@ public class PauseGame : MonoBehaviour {
 
 			if(GUI.Button(menu,"",menuBGR))
 			{			
+				Time.timeScale = 1f;
 				Application.LoadLevel("MainMenu");
 				ismenu = false;
 				ispaused = false;

@@ -6,7 +6,7 @@ public class StopAnim : MonoBehaviour {
 	private GameObject point;
 
 	public static bool is_started;
-	private void start() 
+	private void Start() 
 	{
 		is_started = false;
 

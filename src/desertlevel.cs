@@ -97,7 +97,7 @@ public class desertlevel : MonoBehaviour
 			if(GUI.Button(l3,string.Empty,l3bgr))
 			{
 				
-				Application.LoadLevel("Level2");
+				Application.LoadLevel("Level3");
 				
 			}
 			

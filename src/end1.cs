@@ -80,6 +80,7 @@ public class end1 : MonoBehaviour {
 			GUI.Box (panel,string.Empty,panelBGR);
 			if(GUI.Button(maintext," ",mainBGR))
 			{
+				Time.timeScale = 1;
 				Application.LoadLevel("MainMenu");
 
 				isOver=false;

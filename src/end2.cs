@@ -67,7 +67,7 @@ public class end2 : MonoBehaviour
 			
 			if(GUI.Button(maintext," ",mainBGR))
 			{
-			
+				Time.timeScale = 1.0f;
 				Application.LoadLevel("MainMenu");
 				isOver = false;
 			}

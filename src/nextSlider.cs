@@ -74,7 +74,7 @@ public class nextSlider : MonoBehaviour {
 	}
 	IEnumerator wait(){
 		yield return new WaitForSeconds (.5f);
-		count--;
+		count = 2;
 	}
 
 	void Update () {

@@ -75,7 +75,7 @@ public class waterlevel : MonoBehaviour {
 		if(PlayerPrefs.GetInt("l11")==11){
 			if(GUI.Button (level3,string.Empty,level3bgr))
 			{
-				Application.LoadLevel("Level2");
+				Application.LoadLevel("Level3");
 			}
 			
 		}

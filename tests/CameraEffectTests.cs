@@ -90,6 +90,13 @@ public class CameraEffectTests : SceneTest
 		});
 		Host.Step(1, 1f);
 		Assert.True(Quaternion.Angle(gunner.transform.rotation, Quaternion.identity) < 0.1f);
+		GameObject.Find("House").transform.position = new Vector3(-60, 0, 10);
+		Host.Step(1, 1f);
+		Assert.True(Quaternion.Angle(gunner.transform.rotation, Quaternion.identity) < 0.1f);
+		Host.Reset();
+		Host.Build(() => Obj("Gunner", 0, 0, 0, typeof(AutoDetect)));
+		Host.Step();
+		Assert.DoesNotContain(Host.Logs, l => l.StartsWith("Error"));
 	}
 
 	[Fact]

@@ -296,5 +296,9 @@ public class MenuTests : SceneTest
 		Add<tempScript>("Temp", t => t.tempR = B(9));
 		Tap(9);
 		Assert.Equal(1, Application.loadedLevel);
+		PlayerPrefs.SetInt("L6", 1);
+		Host.Load(7);
+		Host.Step();
+		Assert.Equal(7, Application.loadedLevel);
 	}
 }

@@ -178,6 +178,7 @@ public class MissionTests : SceneTest
 		Assert.False(HudOn() || Get<score>("Score").enabled);
 		Tap(3);
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.False(end1.isOver);
 	}
 
@@ -198,6 +199,7 @@ public class MissionTests : SceneTest
 		Assert.Equal(0f, Time.timeScale);
 		Tap(3);
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.False(end2.isOver);
 	}
 

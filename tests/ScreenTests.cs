@@ -38,8 +38,8 @@ public class ScreenTests : SceneTest
 		Assert.Equal("11,12", Locks());
 		foreach (int n in new[] { 1, 2, 3, 4, 5, 10, 11 }) PlayerPrefs.SetInt("l" + n, n);
 		Assert.Equal(new[] { 20, 21, 22 }, Press<levels>(Worlds, 6, 7, 8));
-		Assert.Equal(new[] { 20, 20 }, Press<desertlevel>(Desert, 2, 3));
-		Assert.Equal(new[] { 20, 20 }, Press<waterlevel>(Water, 2, 3));
+		Assert.Equal(new[] { 20, 21 }, Press<desertlevel>(Desert, 2, 3));
+		Assert.Equal(new[] { 20, 21 }, Press<waterlevel>(Water, 2, 3));
 		Assert.Equal("", Locks());
 	}
 
@@ -214,6 +214,7 @@ public class ScreenTests : SceneTest
 		Host.Scene(0, "MainMenu", () => { });
 		Tap(0); Tap(3);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	// J9: PauseG in the mission scene named k ("1".."5").
