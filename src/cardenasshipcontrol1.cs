@@ -41,7 +41,7 @@ public class cardenasshipcontrol1 : MonoBehaviour {
 
 		distance1 = Vector3.Distance (transform.position, point1.transform.position);
 
-		if (distance1 >= 40f && firstshoot == 0) {
+		if (distance1 >= 40f && firstshoot <= 9) {
 			isfiring = false;
 			transform.position = Vector3.MoveTowards (transform.position, point1.transform.position, speed * Time.deltaTime);
 			transform.LookAt(point1.transform.position);
@@ -54,11 +54,11 @@ public class cardenasshipcontrol1 : MonoBehaviour {
 		if (firstshoot >= 10)
 		{
 			isfiring = false;
-			Instantiate(Muzzle1,poin.transform.position,transform.rotation);
 			Destroy(gameObject,1.5f);
 
 			if (togglegamescore == true) 
 			{
+				Instantiate(Muzzle1,poin.transform.position,transform.rotation);
 				scorer.GetComponent<score> ().GameScore += 100;
 				scorer.GetComponent<score> ().count += 1;
 				togglegamescore = false;

@@ -41,7 +41,7 @@ public class cardeneaship : MonoBehaviour {
 
 		distance1 = Vector3.Distance (transform.position, point1.transform.position);
 
-		if (distance1 >= 40f && firstshoot == 0) {
+		if (distance1 >= 40f && firstshoot <= 9) {
 			isfiring = false;
 			transform.position = Vector3.MoveTowards (transform.position, point1.transform.position, speed * Time.deltaTime);
 			transform.LookAt(point1.transform.position);
@@ -55,10 +55,10 @@ public class cardeneaship : MonoBehaviour {
 		{
 			isfiring = false;
 			Destroy(gameObject,1.5f);
-			Instantiate(Muzzle1,poin.transform.position,transform.rotation);
 
 			if (togglegamescore == true) 
 			{
+				Instantiate(Muzzle1,poin.transform.position,transform.rotation);
 				scorer.GetComponent<score> ().GameScore += 100;
 				scorer.GetComponent<score> ().count += 1;
 				togglegamescore = false;

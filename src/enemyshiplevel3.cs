@@ -55,11 +55,11 @@ public class enemyshiplevel3 : MonoBehaviour
 
 			else if(firstshoot>=12)
 			{
-				GameObject shoot = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
 				Destroy(gameObject,2f);
 
 				if(togglegamescore == true)
 				{
+					GameObject shoot = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
 					
 					Debug.Log("Score is increased");
 					scorer.GetComponent<score>().GameScore+= 100;

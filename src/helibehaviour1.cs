@@ -161,13 +161,12 @@ public class helibehaviour1 : MonoBehaviour {
             {
                 isfiring1 = false;
 
-                Instantiate(bullet1, point.transform.position, transform.rotation);
-
                 animation.Play("Land Gear DOWN");
                 Destroy(gameObject, 2);
 
                 if (togglegamescore == true)
                 {
+                    Instantiate(bullet1, point.transform.position, transform.rotation);
                     Debug.Log("Score is increased");
                     scorer.GetComponent<score>().GameScore += 100;
                     scorer.GetComponent<score>().count += 1;
@@ -270,13 +269,12 @@ public class helibehaviour1 : MonoBehaviour {
             {
                 isfiring1 = false;
 
-                Instantiate(bullet1, point.transform.position, transform.rotation);
-
                 animation.Play("Land Gear DOWN");
                 Destroy(gameObject, 2);
 
                 if (togglegamescore == true)
                 {
+                    Instantiate(bullet1, point.transform.position, transform.rotation);
                     Debug.Log("Score is increased");
                     scorer.GetComponent<score>().GameScore += 100;
                     scorer.GetComponent<score>().count += 1;
@@ -343,7 +341,7 @@ public class helibehaviour1 : MonoBehaviour {
             {
                 animation.Play("Roatation+ Wheels");
                 transform.position = Vector3.MoveTowards(transform.position, point4.transform.position, speed * Time.deltaTime);
-                transform.LookAt(point5.transform.position);
+                transform.LookAt(point4.transform.position);
             }
 
         }

@@ -148,13 +148,12 @@ public class helibehaviour2 : MonoBehaviour {
             {
                 isfiring1 = false;
 
-                Instantiate(bullet1, point.transform.position, transform.rotation);
-
                 animation.Play("Land Gear DOWN");
                 Destroy(gameObject, 2);
 
                 if (togglegamescore == true)
                 {
+                    Instantiate(bullet1, point.transform.position, transform.rotation);
                     Debug.Log("Score is increased");
                     scorer.GetComponent<score>().GameScore += 100;
                     scorer.GetComponent<score>().count += 1;
@@ -249,13 +248,12 @@ public class helibehaviour2 : MonoBehaviour {
                 {
                     isfiring1 = false;
 
-                    Instantiate(bullet1, point.transform.position, transform.rotation);
-
                     animation.Play("Land Gear DOWN");
                     Destroy(gameObject, 2);
 
                     if (togglegamescore == true)
                     {
+                        Instantiate(bullet1, point.transform.position, transform.rotation);
                         Debug.Log("Score is increased");
                         scorer.GetComponent<score>().GameScore += 100;
                         scorer.GetComponent<score>().count += 1;
@@ -267,7 +265,7 @@ public class helibehaviour2 : MonoBehaviour {
             }
         }
 
-        if (Application.loadedLevel == 6 || Application.loadedLevel == 4 || Application.loadedLevel == 7)
+        if (Application.loadedLevel == 6 || Application.loadedLevel == 7)
         {
 
             distance1 = Vector3.Distance(transform.position, point1.transform.position);

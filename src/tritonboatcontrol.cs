@@ -43,7 +43,7 @@ public class tritonboatcontrol : MonoBehaviour {
 		// within 40 units.
 		distance1 = Vector3.Distance(transform.position, point1.transform.position);
 	
-		if(distance1>=40 && firstshoot==0){
+		if(distance1>=40 && firstshoot<=9){
 			isfiring=false;
 			
 			
@@ -61,13 +61,13 @@ public class tritonboatcontrol : MonoBehaviour {
 			
 		}
 		
-		// Ten hits end the boat. The flag limits the 100 points to one award during the 1.5 second
+		// Ten hits end the boat. The flag limits the effect and the 100 points to one during the 1.5 second
 		// delay.
 		if(firstshoot>=10){
 			isfiring=false;
 			Destroy(this.gameObject,1.5f);
-			Instantiate(Muzzle1, poin.transform.position, transform.rotation);
 			if(togglegamescore){
+				Instantiate(Muzzle1, poin.transform.position, transform.rotation);
 				
 				scorer.GetComponent<score>().GameScore+=100;
 				scorer.GetComponent<score>().count++;

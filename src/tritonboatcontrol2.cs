@@ -42,7 +42,7 @@ public class tritonboatcontrol2 : MonoBehaviour {
 		// within 40 units.
 		distance1 = Vector3.Distance(transform.position, point1.transform.position);
 		
-		if(distance1>=40 && firstshoot==0){
+		if(distance1>=40 && firstshoot<=9){
 			isfiring=false;
 			
 			

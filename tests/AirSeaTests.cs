@@ -53,7 +53,7 @@ public class AirSeaTests : SceneTest
 		g.AddComponent<Animation>();
 		dynamic h = g.AddComponent<T>();
 		h.point1 = p[0]; h.point2 = p[1]; h.point3 = p[2]; h.point4 = p[3]; h.point5 = p[4];
-		h.point = g; h.bullet = Host.Prefab("spark"); h.bullet1 = Host.Prefab("blast");
+		h.point = g; h.bullet = Host.Prefab("spark"); h.bullet1 = Host.Prefab("blast").AddComponent<Shot>().gameObject;
 		return (T)h;
 	}
 
@@ -65,7 +65,7 @@ public class AirSeaTests : SceneTest
 		c.point1 = At("sea", x, 100).transform;
 		c.poin = s.point = g;
 		c.Muzzle = s.Muzzle = Host.Prefab("flash");
-		if (typeof(C) != typeof(tritonboatcontrol2)) c.Muzzle1 = Host.Prefab("wreck");
+		if (typeof(C) != typeof(tritonboatcontrol2)) c.Muzzle1 = Host.Prefab("wreck").AddComponent<Shot>().gameObject;
 		var shell = Host.Prefab(typeof(S).Name);
 		shell.AddComponent<Shot>();
 		s.bullet = shell.AddComponent<Rigidbody>();
@@ -76,7 +76,8 @@ public class AirSeaTests : SceneTest
 	{
 		var s = At("ship", 0, 100).AddComponent<enemyshiplevel3>();
 		s.point = s.point1 = s.gameObject;
-		s.bullet = s.bullet1 = Host.Prefab("blast");
+		s.bullet1 = Host.Prefab("blast");
+		s.bullet = Host.Prefab("wreck").AddComponent<Shot>().gameObject;
 		s.mocepoint1 = At("away", 0, 400);
 		return s;
 	}
@@ -115,13 +116,14 @@ public class AirSeaTests : SceneTest
 				Assert.Equal(m, (int)d.movepoint);
 			}
 		}
-		// Hit, they go to point4 and fire near it; twelve hits bring them down for 100 each.
+		// Hit, they go to point4 and fire near it; twelve hits bring them down for 100 and one blast each.
 		Hit(a, 1); Hit(b, 1);
 		Until(() => helibehaviour1.isfiring1 && helibehaviour2.isfiring1);
 		Assert.All(new MonoBehaviour[] { a, b }, h => Assert.True(Vector3.Distance(h.transform.position, p[3].transform.position) <= 10));
 		Hit(a, 11); Hit(b, 11);
 		Run(2.5f);
 		Assert.True(a == null && b == null);
+		Assert.Equal(2, Shot.n["blast(Clone)"]);
 		Assert.Equal(200, Score().GameScore);
 		Assert.Equal(2, Score().count);
 		// cameralevel7 removes itself after 70 s.
@@ -161,19 +163,24 @@ public class AirSeaTests : SceneTest
 		Hit(a, 1);
 		Until(() => helibehaviour1.isfiring1);
 		Assert.InRange(Time.time, 40f, 42f);
-		// Levels 3..5: helibehaviour2 hovers 7 s before it flies.
-		Level(3, () => b = Heli<helibehaviour2>(Points()));
+		// Levels 3..5: helibehaviour2 hovers 7 s before it flies; in level 4 too, where twelve hits bring both down with one blast each.
+		Level(4, () => { p = Points(); a = Heli<helibehaviour1>(p); b = Heli<helibehaviour2>(p); });
 		Run(6.75f);
 		Assert.Equal(Vector3.zero, b.transform.position);
 		Run(0.5f);
 		Assert.NotEqual(Vector3.zero, b.transform.position);
-		// Levels 7..8: helibehaviour1 closes its loop through point4; helibehaviour2 flies to point1 and stays.
+		Hit(a, 12); Hit(b, 12);
+		Run(2.5f);
+		Assert.True(a == null && b == null);
+		Assert.Equal(2, Shot.n["blast(Clone)"]);
+		// Levels 7..8: helibehaviour1 closes its loop through point4, facing it; helibehaviour2 flies to point1 and stays.
 		Level(7, () => { p = Points(); a = Heli<helibehaviour1>(p); b = Heli<helibehaviour2>(p); });
 		foreach (int m in new[] { 2, 3, 4 })
 		{
 			Until(() => a.movepoint == m);
 			Assert.Equal(m, a.movepoint);
 		}
+		Assert.True(Vector3.Dot(a.transform.forward, (p[3].transform.position - a.transform.position).normalized) > 0.999f);
 		Until(() => a.transform.position == p[3].transform.position);
 		Assert.Equal(p[3].transform.position, a.transform.position);
 		Run(F);
@@ -197,7 +204,9 @@ public class AirSeaTests : SceneTest
 				Boat<tritonshipcontrol3, tritonshipshootl3>(30) };
 			ship = Ship();
 		});
-		// They sail to within 40 of point1, then face the player and each shooter fires.
+		// Hit once far off, they sail on to within 40 of point1, then face the player and each shooter fires.
+		Run(F);
+		foreach (var s in boats) Hit(s, 1);
 		Until(() => Shot.n.Count == 7);
 		Assert.Equal(7, Shot.n.Count);
 		Assert.All(boats, s =>
@@ -210,11 +219,12 @@ public class AirSeaTests : SceneTest
 		Hit(ship, 1);
 		Run(2);
 		Assert.True(Quaternion.Angle(ship.transform.rotation, Quaternion.Euler(0, 90, 0)) < 45);
-		// Ten hits sink a boat, twelve the ship, 100 each.
-		foreach (var s in boats) Hit(s, 10);
+		// Ten hits sink a boat, twelve the ship, 100 and one wreck each (tritonboatcontrol2 has none).
+		foreach (var s in boats) Hit(s, 9);
 		Hit(ship, 11);
 		Run(2.5f);
 		Assert.True(boats.All(s => s == null) && ship == null);
+		Assert.Equal(7, Shot.n["wreck(Clone)"]);
 		Assert.Equal(800, Score().GameScore);
 		Assert.Equal(8, Score().count);
 	}
