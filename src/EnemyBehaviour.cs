@@ -106,8 +106,6 @@ public class EnemyBehaviour : MonoBehaviour {
 
 
 			
-			randomizer = Random.Range (1, 3);
-			
 			if (randomizer == 1) {
 				agent.AI.WorkingMemory.SetItem<string> ("waypoint", "CombatMove");
 			} 

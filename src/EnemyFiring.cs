@@ -26,8 +26,8 @@ public class EnemyFiring : MonoBehaviour {
 		{			
 			transform.gameObject.transform.LookAt(GameObject.Find("Player12").transform.position);
 			animation.CrossFade("Fire_standing", 1);
-			Instantiate(bullet,transform.position,transform.rotation);
-			gameObject.transform.Translate(Vector3.forward*speed);
+			GameObject shell = (GameObject) Instantiate(bullet,transform.position,transform.rotation);
+			shell.transform.Translate(Vector3.forward*speed);
 			Instantiate(muzzle,transform.position,transform.rotation);
 		}
 	}

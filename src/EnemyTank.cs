@@ -31,13 +31,14 @@ public class EnemyTank : MonoBehaviour {
 
 
 
-		if(Time.time > 105 && !fired ){
+		if(Time.timeSinceLevelLoad > 105 && !fired ){
 				isfiring = true;
 				check = true;
 			}
 
 		if(isfiring){
 			fired = true;
+			isfiring = false;
 			GameObject bullet = (GameObject) Instantiate(missle,point.transform.position,point.transform.rotation);
 
 			StartCoroutine("wait");

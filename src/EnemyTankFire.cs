@@ -14,7 +14,7 @@ public class EnemyTankFire : MonoBehaviour
 	public GameObject turret;
 	public GameObject missle;
 	
-	public static int count; 
+	public int count; 
 	public static bool destroyed;
 	
 	public GameObject wall;

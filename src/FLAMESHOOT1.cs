@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Fires while FlameBehaviour1 reports firing. Bullet speed comes from the distance band that
-/// FlameBehaviour1 last stored.
+/// Fires while the FlameBehaviour1 on the same object reports firing. Bullet speed comes from the
+/// distance band that it last stored.
 /// </summary>
 public class FLAMESHOOT1 : MonoBehaviour
 {
@@ -12,12 +12,14 @@ public class FLAMESHOOT1 : MonoBehaviour
     public GameObject player;
     public GameObject point;
     public float timer;
+    FlameBehaviour1 soldier;
 
     // Use this for initialization
     void Start()
     {
         // The first shot comes 2 seconds after entering range, and later shots come every second.
         timer = 2.0f;
+        soldier = GetComponent<FlameBehaviour1>();
         speed = 50;
     }
 
@@ -27,7 +29,7 @@ public class FLAMESHOOT1 : MonoBehaviour
 
         // The bands cover (0, 90] without overlap, so at most one branch runs per frame. A
         // distance of 0 or above 90 fires nothing.
-        if (FlameBehaviour1.isfiring && FlameBehaviour1.distance4 > 70 && FlameBehaviour1.distance4 <= 90)
+        if (soldier.isfiring && soldier.distance4 > 70 && soldier.distance4 <= 90)
         {
             // Each band sets speed before firing, so the Start value of 50 is never used as a shot
             // speed.
@@ -47,7 +49,7 @@ public class FLAMESHOOT1 : MonoBehaviour
 
         }
 
-        if (FlameBehaviour1.distance4 > 60 && FlameBehaviour1.distance4 <= 70 && FlameBehaviour1.isfiring)
+        if (soldier.distance4 > 60 && soldier.distance4 <= 70 && soldier.isfiring)
         {
             speed = 55;
             timer -= Time.deltaTime;
@@ -61,7 +63,7 @@ public class FLAMESHOOT1 : MonoBehaviour
 
         }
 
-        if (FlameBehaviour1.distance4 >= 40 && FlameBehaviour1.distance4 <= 60 && FlameBehaviour1.isfiring)
+        if (soldier.distance4 >= 40 && soldier.distance4 <= 60 && soldier.isfiring)
         {
             speed = 48;
             timer -= Time.deltaTime;
@@ -75,7 +77,7 @@ public class FLAMESHOOT1 : MonoBehaviour
 
         }
 
-        if (FlameBehaviour1.distance4 > 25 && FlameBehaviour1.distance4 < 40 && FlameBehaviour1.isfiring)
+        if (soldier.distance4 > 25 && soldier.distance4 < 40 && soldier.isfiring)
         {
             speed = 25;
             timer -= Time.deltaTime;
@@ -89,7 +91,7 @@ public class FLAMESHOOT1 : MonoBehaviour
 
         }
 
-        if (FlameBehaviour1.distance4 > 0 && FlameBehaviour1.distance4 <= 25 && FlameBehaviour1.isfiring)
+        if (soldier.distance4 > 0 && soldier.distance4 <= 25 && soldier.isfiring)
         {
             speed = 10;
             timer -= Time.deltaTime;

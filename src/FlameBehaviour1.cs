@@ -12,15 +12,14 @@ public class FlameBehaviour1 : MonoBehaviour
     
     public float distance3;
     /// <summary>
-    /// Static, so every instance writes the same field. FLAMESHOOT1 reads the value from whichever
-    /// instance updated last in the frame.
+    /// Distance to the player, read by the FLAMESHOOT1 on the same object.
     /// </summary>
-    public static float distance4;
+    public float distance4;
     public GameObject player;
     public float distance1;
     public float distance2;
     public float firstshoot;
-    public static bool isfiring;
+    public bool isfiring;
     public float speed;
     public float runspeed;
     public int movepoint;

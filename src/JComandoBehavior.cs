@@ -9,7 +9,7 @@ public class JComandoBehavior : MonoBehaviour {
 	public GameObject point3;
 	
 	public float distance3;
-	public static float distance4;
+	public float distance4;
 	public GameObject player;
 	
 	public float distance1;
@@ -17,7 +17,7 @@ public class JComandoBehavior : MonoBehaviour {
 	
 	public float firstshoot;
 	
-	public static bool isfiring;
+	public bool isfiring;
 
 	
 	public float speed;

@@ -12,6 +12,7 @@ public class JComandoShoot : MonoBehaviour {
 	public GameObject point;
 
 	public float timer;
+	JComandoBehavior soldier;
 
 
 	public Transform target;      
@@ -21,13 +22,14 @@ public class JComandoShoot : MonoBehaviour {
 	void Start () 
 	{
 		timer = 4f;
+		soldier = GetComponent<JComandoBehavior>();
 		speed = 110;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		if (JComandoBehavior.isfiring == true && JComandoBehavior.distance4 > 70 && JComandoBehavior.distance4 <= 85 )
+		if (soldier.isfiring == true && soldier.distance4 > 70 && soldier.distance4 <= 85 )
 		{
 			speed = 75f;
 			timer-= Time.deltaTime;
@@ -41,7 +43,7 @@ public class JComandoShoot : MonoBehaviour {
 		} 
 		
 		
-		if (JComandoBehavior.distance4 > 60 && JComandoBehavior.distance4 <= 70 && JComandoBehavior.isfiring == true)
+		if (soldier.distance4 > 60 && soldier.distance4 <= 70 && soldier.isfiring == true)
 		{
 			speed = 55f;
 			
@@ -57,7 +59,7 @@ public class JComandoShoot : MonoBehaviour {
 		}
 
 		
-		if (JComandoBehavior.distance4 >= 40 && JComandoBehavior.distance4 <= 60 && JComandoBehavior.isfiring == true )
+		if (soldier.distance4 >= 40 && soldier.distance4 <= 60 && soldier.isfiring == true )
 		{
 			speed = 48f;
 			
@@ -72,7 +74,7 @@ public class JComandoShoot : MonoBehaviour {
 		}
 		
 		
-		if (JComandoBehavior.distance4 > 25 && JComandoBehavior.distance4 < 40 && JComandoBehavior.isfiring == true)
+		if (soldier.distance4 > 25 && soldier.distance4 < 40 && soldier.isfiring == true)
 		{
 			
 			
@@ -90,7 +92,7 @@ public class JComandoShoot : MonoBehaviour {
 		}
 		
 		
-		if (JComandoBehavior.distance4 > 0 && JComandoBehavior.distance4 <= 25 && JComandoBehavior.isfiring == true )
+		if (soldier.distance4 > 0 && soldier.distance4 <= 25 && soldier.isfiring == true )
 		{
 			
 			speed = 10f;

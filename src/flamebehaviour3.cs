@@ -7,7 +7,7 @@ public class flamebehaviour3 : MonoBehaviour
 	public GameObject point3;
 
 	public float distance3;
-	public static float distance4;
+	public float distance4;
 
 	public GameObject player;
 	public float distance1;
@@ -15,7 +15,7 @@ public class flamebehaviour3 : MonoBehaviour
 
 	public float firstshoot;
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 	public float runspeed;

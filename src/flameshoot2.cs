@@ -8,18 +8,20 @@ public class flameshoot2 : MonoBehaviour
 	public GameObject player;
 	public GameObject point;
 	public float timer;
+	flamebehaviour2 soldier;
 
 	// Use this for initialization
 	void Start () 
 	{
 		timer = 2.0f;
+		soldier = GetComponent<flamebehaviour2>();
 		speed = 50.0f;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		if(flamebehaviour2.distance4 <= 90.0f && flamebehaviour2.distance4 > 70.0f && flamebehaviour2.isfiring == true)
+		if(soldier.distance4 <= 90.0f && soldier.distance4 > 70.0f && soldier.isfiring == true)
 		{
 			speed = 75.0f;
 			timer-=Time.deltaTime;
@@ -33,7 +35,7 @@ public class flameshoot2 : MonoBehaviour
 		}
 
 
-		if(flamebehaviour2.distance4 <= 70.0f && flamebehaviour2.distance4 > 60.0f && flamebehaviour2.isfiring == true)
+		if(soldier.distance4 <= 70.0f && soldier.distance4 > 60.0f && soldier.isfiring == true)
 		{
 			speed = 55.0f;
 			timer-=Time.deltaTime;
@@ -47,7 +49,7 @@ public class flameshoot2 : MonoBehaviour
 			}
 		}
 
-		if(flamebehaviour2.distance4 <= 60.0f && flamebehaviour2.distance4 >= 40.0f && flamebehaviour2.isfiring == true)
+		if(soldier.distance4 <= 60.0f && soldier.distance4 >= 40.0f && soldier.isfiring == true)
 		{
 			speed = 48.0f;
 			timer-=Time.deltaTime;
@@ -62,7 +64,7 @@ public class flameshoot2 : MonoBehaviour
 		}
 
 
-		if(flamebehaviour2.distance4 < 40.0f && flamebehaviour2.distance4 > 25.0f && flamebehaviour2.isfiring == true)
+		if(soldier.distance4 < 40.0f && soldier.distance4 > 25.0f && soldier.isfiring == true)
 		{
 			speed = 25.0f;
 			timer-=Time.deltaTime;
@@ -77,7 +79,7 @@ public class flameshoot2 : MonoBehaviour
 		}
 
 
-		if(flamebehaviour2.distance4 <= 25.0f && flamebehaviour2.distance4 > 0.0f && flamebehaviour2.isfiring == true)
+		if(soldier.distance4 <= 25.0f && soldier.distance4 > 0.0f && soldier.isfiring == true)
 		{
 			speed = 10.0f;
 			timer-=Time.deltaTime;
@@ -92,7 +94,7 @@ public class flameshoot2 : MonoBehaviour
 		
 	
 
-		if(flamebehaviour2.isfiring == false)
+		if(soldier.isfiring == false)
 		{
 			
 		}

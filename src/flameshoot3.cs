@@ -8,18 +8,20 @@ public class flameshoot3 : MonoBehaviour
 	public GameObject player;
 	public GameObject point;
 	public float timer;
+	flamebehaviour3 soldier;
 
 	// Use this for initialization
 	void Start () 
 	{
 		timer = 2.0f;
+		soldier = GetComponent<flamebehaviour3>();
 		speed = 50.0f;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		if(flamebehaviour3.distance4 <= 90.0f && flamebehaviour3.distance4 > 70.0f && flamebehaviour3.isfiring == true)
+		if(soldier.distance4 <= 90.0f && soldier.distance4 > 70.0f && soldier.isfiring == true)
 		{
 			speed = 75.0f;
 			timer-=Time.deltaTime;
@@ -33,7 +35,7 @@ public class flameshoot3 : MonoBehaviour
 		}
 		
 		
-		if(flamebehaviour3.distance4 <= 70.0f && flamebehaviour3.distance4 > 60.0f && flamebehaviour3.isfiring == true)
+		if(soldier.distance4 <= 70.0f && soldier.distance4 > 60.0f && soldier.isfiring == true)
 		{
 			speed = 55.0f;
 			timer-=Time.deltaTime;
@@ -46,7 +48,7 @@ public class flameshoot3 : MonoBehaviour
 				timer = 1.0f;
 			}
 		}
-		if(flamebehaviour3.distance4 <= 60.0f && flamebehaviour3.distance4 >= 40.0f && flamebehaviour3.isfiring == true)
+		if(soldier.distance4 <= 60.0f && soldier.distance4 >= 40.0f && soldier.isfiring == true)
 		{
 			speed = 48.0f;
 			timer-=Time.deltaTime;
@@ -61,7 +63,7 @@ public class flameshoot3 : MonoBehaviour
 		}
 		
 		
-		if(flamebehaviour3.distance4 < 40.0f && flamebehaviour3.distance4 > 25.0f && flamebehaviour3.isfiring == true)
+		if(soldier.distance4 < 40.0f && soldier.distance4 > 25.0f && soldier.isfiring == true)
 		{
 			speed = 25.0f;
 			timer-=Time.deltaTime;
@@ -76,7 +78,7 @@ public class flameshoot3 : MonoBehaviour
 		}
 		
 		
-		if(flamebehaviour3.distance4 <= 25.0f && flamebehaviour3.distance4 > 0.0f && flamebehaviour3.isfiring == true)
+		if(soldier.distance4 <= 25.0f && soldier.distance4 > 0.0f && soldier.isfiring == true)
 		{
 			speed = 10.0f;
 			timer-=Time.deltaTime;
@@ -91,7 +93,7 @@ public class flameshoot3 : MonoBehaviour
 		
 		
 		
-		if(flamebehaviour3.isfiring == false)
+		if(soldier.isfiring == false)
 		{
 			
 		}

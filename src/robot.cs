@@ -181,6 +181,7 @@ speed =3;
 										}
 										if (timer <= 0) {
 												soliderprefab.isnear = false;
+												timer = 4;
 										}
 				} else if (firstshoot>=1) {
 			Instantiate(ga,point.transform.position,transform.rotation);

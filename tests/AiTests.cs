@@ -87,6 +87,10 @@ public class AiTests : SceneTest
 		Host.Step(8, 0.25f);
 		Assert.Equal(4, Probe.made);
 		Assert.NotEqual(stand, r.transform.position);
+		// Near again: a new four-second episode.
+		Host.Trigger(soldier.gameObject, r.GetComponent<BoxCollider>());
+		Host.Step(16, 0.25f);
+		Assert.Equal(8, Probe.made);
 	}
 
 	[Fact]
@@ -159,7 +163,9 @@ public class AiTests : SceneTest
 		Host.Press(KeyCode.D);
 		Host.Step();
 		Assert.True(s.animation.IsPlaying("Fire_standing"));
-		Assert.NotNull(GameObject.Find("shell(Clone)"));
+		// The shell, not the sniper, is put 100 ahead.
+		Assert.True(s.transform.position == Way("CombatMove", 3));
+		Assert.True(Vector3.Distance(GameObject.Find("shell(Clone)").transform.position, s.transform.position + s.transform.forward * 100) < 0.01f);
 		Assert.NotNull(GameObject.Find("flash(Clone)"));
 
 		s.SendMessage("GotHit");
@@ -199,7 +205,14 @@ public class AiTests : SceneTest
 			}
 		});
 		Host.Load(3);
-		Host.Step(20);
+		// Each keeps the route it drew.
+		var ways = new HashSet<string>();
+		for (int i = 0; i < 20; i++)
+		{
+			Host.Step();
+			ways.Add(Memory(enemies[0]).GetItem<string>("waypoint"));
+		}
+		Assert.Single(ways);
 		Assert.True(Memory(enemies[0]).GetItem<bool>("attack"));
 		Assert.True(enemies[0]);
 		Assert.False(enemies[1] || enemies[2]);

@@ -188,6 +188,39 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
+	public void J18_PatrollingSoldiers_EachShooterUsesItsOwnSoldier()
+	{
+		score sc = Begin();
+		Type[] men = { typeof(FlameBehaviour1), typeof(flamebehaviour2), typeof(flamebehaviour3), typeof(flamebehaviour4), typeof(JComandoBehavior) };
+		Type[] guns = { typeof(FLAMESHOOT1), typeof(flameshoot2), typeof(flameshoot3), typeof(flameshoot4), typeof(JComandoShoot) };
+		var near = new Component[5];
+		// One soldier of each kind 50 away, one 200 away; each shooter comes first on its object.
+		for (int i = 0; i < 10; i++)
+		{
+			Type man = men[i % 5], gun = guns[i % 5];
+			float x = 3 * i, z = i < 5 ? 50 : 200;
+			Component g = Unit(gun, null, x, z, f =>
+			{
+				f.bullet = Host.Prefab(gun.Name).AddComponent<Rigidbody>();
+				f.Muzzle = Host.Prefab("flash");
+				f.point = f.gameObject;
+				dynamic u = f.gameObject.AddComponent(man);
+				u.point1 = Point(x, z + 20);
+				u.point2 = Point(x + 20, z + 20);
+				u.point3 = Point(x + 20, z);
+				u.scorer = sc.gameObject;
+			});
+			if (i < 5)
+				near[i] = g;
+		}
+		for (int i = 0; i < 5; i++)
+		{
+			Fired(guns[i].Name, near[i], 48, 250);
+			Assert.False(GameObject.Find(guns[i].Name + "(Clone)"));
+		}
+	}
+
+	[Fact]
 	public void J18_PatrollingSoldiers_WalkPointsOneTwoThreeInTurn()
 	{
 		score sc = Begin();

@@ -280,7 +280,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J17_EnemyTank_AimsFiresInBurstsTurretFollowsAndDies()
+	public void J17_EnemyTank_AimsFiresInVolleysTurretFollowsAndDies()
 	{
 		Shot.n = 0;
 		At("Model_Vehicles_Tank", new Vector3(10, 1, 0));
@@ -320,31 +320,43 @@ public class TankUiTests : SceneTest
 
 		Host.Step(52, 2f);
 		Assert.Equal(1, Shot.n);
+		// One missile a volley, the next volley 3 s later.
 		Host.Step(60);
-		int burst = Shot.n - 1;
-		Assert.True(burst > 1);
+		Assert.Equal(2, Shot.n);
 		Host.Step(100);
-		Assert.Equal(1 + burst, Shot.n);
+		Assert.Equal(2, Shot.n);
 		Host.Step(60);
-		Assert.True(Shot.n > 1 + burst);
+		Assert.Equal(3, Shot.n);
+		// A level loaded after 105 s of play still waits its own 105 s.
+		Host.Scene(1, "Tanks", () => {
+			At("tankpoint", Vector3.zero);
+			EnemyTank e = (t80 = new GameObject("T80")).AddComponent<EnemyTank>();
+			e.missle = etf.missle;
+			e.mainTank = t80;
+		});
+		Host.Load(1);
+		Host.Step(10);
+		Assert.Equal(3, Shot.n);
 	}
 
 	[Fact]
-	public void J17_EnemyTank_ThirdRocketCollisionKillsAndOpensNoWallsUntagged()
+	public void J17_EnemyTank_ItsOwnThirdRocketKillsAndOpensNoWallsUntagged()
 	{
 		At("Model_Vehicles_Tank", Vector3.zero);
 		BoxCollider wall = new GameObject("Base [Wall01]").AddComponent<BoxCollider>();
 		wall.enabled = false;
 		foreach (string n in new[] { "Base [Wall02]", "Base [Wall03]", "Base [Tower05]" }) new GameObject(n).AddComponent<BoxCollider>();
 		GameObject rocket = new GameObject("rocket") { tag = "player_rocket" }, other = new GameObject("bullet") { tag = "bullet" };
-		GameObject enemy = new GameObject("enemy");
+		GameObject enemy = new GameObject("enemy"), second = new GameObject("enemy2");
 		enemy.AddComponent<EnemyTankFire>();
+		second.AddComponent<EnemyTankFire>();
 		Host.Step();
 		for (int i = 0; i < 3; i++) Host.Collide(enemy, other);
 		Host.Collide(enemy, rocket);
 		Host.Trigger(enemy, rocket.AddComponent<BoxCollider>());
+		Host.Collide(second, rocket);
 		Host.Step();
-		Assert.True(enemy != null);
+		Assert.True(enemy != null && second != null);
 		Host.Collide(enemy, rocket);
 		Host.Step();
 		Assert.True(enemy == null);

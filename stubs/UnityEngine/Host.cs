@@ -42,7 +42,7 @@ namespace UnityEngine
 			Random.rng = new System.Random(1);
 			Texts.Clear(); Logs.Clear(); Urls.Clear(); Textures.Clear(); OneShots.Clear(); Gizmos.Clear();
 			Quits = 0;
-			Time.time = Time.deltaTime = 0f;
+			Time.time = Time.deltaTime = Time.timeSinceLevelLoad = 0f;
 			Time.timeScale = 1f;
 			GUI.matrix = Matrix4x4.identity;
 			Application.loadedLevel = 0;

@@ -111,6 +111,7 @@ namespace UnityEngine
 			nextClick = null;
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
+			Time.timeSinceLevelLoad += Time.deltaTime;
 
 			foreach (MonoBehaviour b in Scripts(false))
 			{
@@ -161,6 +162,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keepOnLoad && !g.isAsset).ToArray()) g.DestroyNow();
 			Application.loadedLevel = level;
+			Time.timeSinceLevelLoad = 0f;
 			Application.loadedLevelName = scenes[level].Key;
 			Build(scenes[level].Value);
 		}
@@ -203,6 +205,7 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
+		public static float timeSinceLevelLoad { get; internal set; }
 		public static float timeScale = 1f;
 	}
 
