@@ -74,13 +74,13 @@ public class Level2TankBehaviour : MonoBehaviour
             transform.LookAt(player.transform.position);
         }
 
-        if (firstshoot >= 15)
+        if (firstshoot >= 15 && togglegamescore)
         {
             isfiring1 = false;
             GameObject instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
             Destroy(gameObject, 2.0f);
-            // Runs every frame during the 2 seconds before removal. The flag keeps the score to a
-            // single award of 100 and one count.
+            // Update goes on during the 2 seconds before removal; the flag lets this branch run
+            // once: one explosion, one removal, a single award of 100 and one count.
             if (togglegamescore)
             {
                 scorer.GetComponent<score>().GameScore += 100;

@@ -63,6 +63,9 @@ public class TankConntrol2 : MonoBehaviour {
 						timer= 4f;
 			}
 		}
+		// Only the flagged blocks above fire. The repeats below would fire while the car holds fire
+		// and count the timer down a second time each frame.
+		return;
 
 		if(CarControl.distance1 > 60f && CarControl.distance1 <70f){
 			speed=55f;

@@ -55,7 +55,7 @@ public class carcontrol4 : MonoBehaviour {
 			transform.LookAt (player.transform.position);
 		}
 
-		if (firstshoot >= 10) {
+		if (firstshoot >= 10 && togglegamescore == true) {
 			isfiring1 = false;
 			GameObject cararm = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
 			Destroy (gameObject, 2f);

@@ -55,6 +55,9 @@ public class carshoot4 : MonoBehaviour {
 				timer = 2f;
 			}
 		}
+		// Only the flagged blocks above fire. The repeats below would fire while the car holds fire
+		// and count the timer down a second time each frame.
+		return;
 	
 		if (carcontrol4.distance1 > 60f && carcontrol4.distance1 < 70f) {
 			speed = 55f;

@@ -73,14 +73,14 @@ public class tanklevel8 : MonoBehaviour {
 				
             }
 
-            if (firstshoot >= 15)
+            if (firstshoot >= 15 && togglegamescore)
             {
 				isfiring1=false;
 				GameObject instantiatedEnemy = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
 					Destroy(this.gameObject,2);
 					
-					// Update keeps running through the two-second destroy delay, so this flag
-					// keeps the 100 points and the count increase to one award.
+					// Update keeps running through the two-second destroy delay, so the flag
+					// lets this branch run once: one explosion, one destroy, one award.
 					if(togglegamescore){
 						
 						scorer.GetComponent<score>().GameScore+=100;

@@ -26,8 +26,7 @@ public class tankshootlevel8 : MonoBehaviour {
 	void Update () {
 
 		// Two range bands: from 40 to 60 shots leave at speed 48, and above 5 but below 40 at
-		// speed 25. The isfiring1 blocks and the blocks below that ignore it count down the same
-		// timer, so while firing inside a band it falls twice per frame.
+		// speed 25, while tanklevel8 reports firing.
 		if(tanklevel8.isfiring1 && tanklevel8.distance1>=40 && tanklevel8.distance1<=60){
 			speed=48;
 			timer-= Time.deltaTime;
@@ -72,6 +71,9 @@ public class tankshootlevel8 : MonoBehaviour {
 				timer=4;
 				
 			}}
+		// Only the flagged blocks above fire. The repeats below would fire while the tank holds fire
+		// and count the timer down a second time each frame.
+		return;
 		
 		if(tanklevel8.distance1>=40 && tanklevel8.distance1<=60){
 			speed=48;

@@ -244,9 +244,12 @@ public class EnemyTests : SceneTest
 			}
 		}
 
-		// While the vehicle fires, its shooter's gated and ungated band blocks both count down the
-		// 3 s timer, so the first shells leave at 1.5 s: TankConntrol2 by carControl2's state.
-		Run(80);
+		// While the vehicle fires, its shooter counts the 3 s timer down once a frame, so the first
+		// shells leave at 3 s: TankConntrol2 by carControl2's state.
+		Run(145);
+		for (int i = 0; i < 4; i++)
+			Assert.False(GameObject.Find(kinds[i].Name + "(Clone)"), kinds[i].Name);
+		Run(10);
 		for (int i = 0; i < 4; i++)
 			Fired(kinds[i].Name, units[i], band[i]);
 		foreach (Component u in units)
@@ -266,6 +269,13 @@ public class EnemyTests : SceneTest
 			Assert.True(u == null, u.name);
 		Assert.Equal(600, sc.GameScore);
 		Assert.Equal(6, sc.count);
+		// One explosion each over the 2 s delay, and no shell from the dying vehicles.
+		int booms = 0;
+		for (GameObject g; g = GameObject.Find("boom(Clone)"); booms++)
+			g.name = "counted";
+		Assert.Equal(6, booms);
+		for (int i = 0; i < 4; i++)
+			Assert.False(GameObject.Find(kinds[i].Name + "(Clone)"), kinds[i].Name);
 
 		Run(300);
 		Assert.StartsWith("12341", a);
@@ -276,9 +286,9 @@ public class EnemyTests : SceneTest
 	public void J19_EnemyVehicles_CarsTakeTenHitsTanksFifteen()
 	{
 		score sc = Begin();
-		Component car = Vehicle(typeof(carcontrol4), typeof(carshoot4), 0, 100);
+		Component car = Vehicle(typeof(carcontrol4), typeof(carshoot4), 0, 65);
 		Component tank = Vehicle(typeof(Level2TankBehaviour), null, 100, 0);
-		// Out of range (100) nothing fires, past the shooter's 3 s.
+		// Out of range (50) nothing fires, past the shooter's 3 s, though 65 is in its 60..70 band.
 		Host.Step(175);
 		Assert.False(carcontrol4.isfiring1 || Level2TankBehaviour.isfiring1);
 		Assert.False(GameObject.Find("carcontrol4(Clone)"));
