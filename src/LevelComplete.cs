@@ -126,6 +126,7 @@ public class LevelComplete : MonoBehaviour {
 	   	   }
 			   
 			if(GUI.Button(MainMenuR, "Exit", MainMenu)){
+				Time.timeScale = 1;
 				Application.LoadLevel("MainMenu");
 			}
 			if (Application.loadedLevel!=6){ 

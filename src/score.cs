@@ -264,6 +264,7 @@ public class score : MonoBehaviour {
 			GUI.Box(counter2, "",countBGR2);
 			if(GUI.Button(maintext,"",mainBGR) )
 			{
+				Time.timeScale = 1;
 				Application.LoadLevel("MainMenu");	
 			}
 			

@@ -19,7 +19,7 @@ public class MissionTests : SceneTest
 		new GameObject("Time").AddComponent<time>();
 		score s = new GameObject("Score").AddComponent<score>();
 		s.interstitial = ad.gameObject;
-		s.next = B(0);
+		s.next = B(0); s.maintext = B(1);
 	}
 
 	static void Level(int index, string name, System.Action build)
@@ -58,6 +58,9 @@ public class MissionTests : SceneTest
 		Get<score>("Score").GameScore = 1700;
 		Host.Step(1, 4f);
 		Assert.Equal(3, PlayerPrefs.GetInt("l3"));
+		Tap(1);
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -130,6 +133,7 @@ public class MissionTests : SceneTest
 		LevelComplete.isComplete = true;
 		Tap(1);
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 		// Mission "4" (index 5) offers the last one.
 		Host.Scene(6, "5", () => { });
 		Complete(5, "4");
