@@ -74,15 +74,15 @@ public class Level2TankBehaviour : MonoBehaviour
             transform.LookAt(player.transform.position);
         }
 
-        if (firstshoot >= 15 && togglegamescore)
+        if (firstshoot >= 15)
         {
             isfiring1 = false;
-            GameObject instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
             Destroy(gameObject, 2.0f);
-            // Update goes on during the 2 seconds before removal; the flag lets this branch run
-            // once: one explosion, one removal, a single award of 100 and one count.
+            // Runs every frame during the 2 seconds before removal. The flag keeps the explosion
+            // and the score to one: a single award of 100 and one count.
             if (togglegamescore)
             {
+                GameObject instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
                 scorer.GetComponent<score>().GameScore += 100;
                 scorer.GetComponent<score>().count++;
                 togglegamescore = false;

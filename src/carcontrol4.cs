@@ -55,13 +55,13 @@ public class carcontrol4 : MonoBehaviour {
 			transform.LookAt (player.transform.position);
 		}
 
-		if (firstshoot >= 10 && togglegamescore == true) {
+		if (firstshoot >= 10) {
 			isfiring1 = false;
-			GameObject cararm = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
 			Destroy (gameObject, 2f);
 
 			if (togglegamescore == true) 
 			{
+				GameObject cararm = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
 				scorer.GetComponent<score> ().GameScore += 100;
 				scorer.GetComponent<score> ().count += 1;
 				togglegamescore = false;

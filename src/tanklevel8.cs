@@ -73,15 +73,15 @@ public class tanklevel8 : MonoBehaviour {
 				
             }
 
-            if (firstshoot >= 15 && togglegamescore)
+            if (firstshoot >= 15)
             {
 				isfiring1=false;
-				GameObject instantiatedEnemy = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
 					Destroy(this.gameObject,2);
 					
-					// Update keeps running through the two-second destroy delay, so the flag
-					// lets this branch run once: one explosion, one destroy, one award.
+					// Update keeps running through the two-second destroy delay, so this flag
+					// keeps the explosion, the 100 points and the count increase to one award.
 					if(togglegamescore){
+						GameObject instantiatedEnemy = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
 						
 						scorer.GetComponent<score>().GameScore+=100;
 						scorer.GetComponent<score>().count++;
