@@ -39,7 +39,7 @@ public class EnemyTank : MonoBehaviour {
 		if(isfiring){
 			fired = true;
 			isfiring = false;
-			GameObject bullet = (GameObject) Instantiate(missle,point.transform.position,point.transform.rotation);
+			Instantiate(missle,point.transform.position,point.transform.rotation);
 
 			StartCoroutine("wait");
 		}

@@ -84,7 +84,7 @@ public class Level2TankBehaviour2 : MonoBehaviour
             // and the score to one: a single award of 100 and one count.
             if (togglegamescore)
             {
-                GameObject instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
+                Instantiate(bullet, point.transform.position, transform.rotation);
                 scorer.GetComponent<score>().GameScore += 100;
                 scorer.GetComponent<score>().count++;
                 togglegamescore = false;

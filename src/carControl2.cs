@@ -61,7 +61,7 @@ public class carControl2 : MonoBehaviour {
 
 			if (togglegamescore == true) 
 			{
-				GameObject cararm = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
+				Instantiate (bullet, point.transform.position, transform.rotation);
 				scorer.GetComponent<score> ().GameScore += 100;
 				scorer.GetComponent<score> ().count += 1;
 				togglegamescore = false;

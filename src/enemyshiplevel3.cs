@@ -34,7 +34,7 @@ public class enemyshiplevel3 : MonoBehaviour
 	void HitByBullet()
 	{
 		firstshoot++;
-		GameObject shoot = Instantiate (bullet1, point1.transform.position, transform.rotation) as GameObject;
+		Instantiate (bullet1, point1.transform.position, transform.rotation);
 		}
 	
 	void Update()
@@ -59,7 +59,7 @@ public class enemyshiplevel3 : MonoBehaviour
 
 				if(togglegamescore == true)
 				{
-					GameObject shoot = Instantiate (bullet, point.transform.position, transform.rotation) as GameObject;
+					Instantiate (bullet, point.transform.position, transform.rotation);
 					
 					Debug.Log("Score is increased");
 					scorer.GetComponent<score>().GameScore+= 100;

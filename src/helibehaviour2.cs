@@ -54,7 +54,7 @@ public class helibehaviour2 : MonoBehaviour {
     {
 
         firstshoot++;
-        GameObject tempVar = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
+        Instantiate(bullet, point.transform.position, transform.rotation);
 
     }
     public float timessss;

@@ -81,7 +81,7 @@ public class tanklevel8 : MonoBehaviour {
 					// Update keeps running through the two-second destroy delay, so this flag
 					// keeps the explosion, the 100 points and the count increase to one award.
 					if(togglegamescore){
-						GameObject instantiatedEnemy = Instantiate(bullet, point.transform.position, transform.rotation) as GameObject;
+						Instantiate(bullet, point.transform.position, transform.rotation);
 						
 						scorer.GetComponent<score>().GameScore+=100;
 						scorer.GetComponent<score>().count++;
