@@ -24,7 +24,7 @@ public class EnemyFiring : MonoBehaviour {
 	{
 		if(Input.GetKeyDown(KeyCode.D))
 		{			
-			transform.gameObject.transform.LookAt(GameObject.Find("Player12").transform.position);
+			transform.LookAt(GameObject.Find("Player12").transform.position);
 			animation.CrossFade("Fire_standing", 1);
 			GameObject shell = (GameObject) Instantiate(bullet,transform.position,transform.rotation);
 			shell.transform.Translate(Vector3.forward*speed);

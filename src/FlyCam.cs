@@ -12,8 +12,8 @@ public class FlyCam : MonoBehaviour
 	{
 		if (WaypointCam.waypoints.Length>0){
 				
-				Vector3 relativePos = transform.InverseTransformPoint(new Vector3(WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z)); 
-				Vector3 newPos = new Vector3(WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z);
+				Vector3 relativePos = transform.InverseTransformPoint(WaypointCam.waypoints[currentWaypoint].position); 
+				Vector3 newPos = WaypointCam.waypoints[currentWaypoint].position;
 				Quaternion rotation = Quaternion.LookRotation(newPos - transform.position) ; 
 				transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * rotateSpeed);	
 				Vector3 forward = transform.TransformDirection(Vector3.forward); 

@@ -17,6 +17,6 @@ public class GlowPlaneOrient : MonoBehaviour
 
 		Vector3 CamPlane = (m_Camera.transform.position - transform.position);
 		float distance = CamPlane.sqrMagnitude;
-		(transform.GetChild(0) as Transform).renderer.material.color = new Color(0.0f,0.0f,0.0f, distance*0);
+		transform.GetChild(0).renderer.material.color = new Color(0.0f,0.0f,0.0f, distance*0);
 	}
 }

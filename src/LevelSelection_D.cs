@@ -66,7 +66,7 @@ public class LevelSelection_D : MonoBehaviour {
 	void Start () {
 
 		if(PlayerPrefs.GetInt("Music") == 1)
-					(this.audio).enabled = true;
+					this.audio.enabled = true;
 				
 		if(PlayerPrefs.GetInt("Music") == 0)
 					audio.enabled = false;

@@ -25,8 +25,8 @@ public class MyUnitySingleton : MonoBehaviour {
 
 	void Start () 
 	{
-		if(!GetComponent<AudioSource>().audio.isPlaying){
-			GetComponent<AudioSource>().audio.Play();
+		if(!GetComponent<AudioSource>().isPlaying){
+			GetComponent<AudioSource>().Play();
 		}
 
 	}

@@ -59,7 +59,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 1)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/7", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/7", countBGR);
 			
 			if(GameScore >= 700)
 			{
@@ -75,7 +75,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 2)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/13", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/13", countBGR);
 			
 			if(GameScore >= 1300)
 			{
@@ -91,7 +91,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 3)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/17", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/17", countBGR);
 			
 			if(GameScore >= 1700)
 			{
@@ -107,7 +107,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 4)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/11", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/11", countBGR);
 			
 			if(GameScore >= 1100)
 			{
@@ -123,7 +123,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 5)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/22", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/22", countBGR);
 			
 			if(GameScore >= 2200)
 			{
@@ -139,7 +139,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 6)
 		{
-		  GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/17", countBGR);
+		  GUI.Box(counter, "Targets  " + count + "/17", countBGR);
 			
 			if(GameScore >= 1700)
 			{
@@ -154,7 +154,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 7)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/13", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/13", countBGR);
 			
 			if(GameScore >= 1300)
 			{
@@ -170,7 +170,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 8)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/18", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/18", countBGR);
 			
 			if(GameScore >= 1800)
 			{
@@ -186,7 +186,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 9)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/20", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/20", countBGR);
 			
 			if(GameScore >= 2000)
 			{
@@ -201,7 +201,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 10)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/7", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/7", countBGR);
 			
 			if(GameScore >= 700)
 			{
@@ -217,7 +217,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 11)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/10", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/10", countBGR);
 			
 			if(GameScore >= 1000)
 			{
@@ -233,7 +233,7 @@ public class score : MonoBehaviour {
 		
 		if(Application.loadedLevel == 12)
 		{
-			GUI.Box(counter, "Targets  " + Mathf.RoundToInt (count) + "/12", countBGR);
+			GUI.Box(counter, "Targets  " + count + "/12", countBGR);
 			
 			if(GameScore >= 1200)
 			{
