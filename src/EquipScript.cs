@@ -287,18 +287,9 @@ public class EquipScript : MonoBehaviour
 						PlayerPrefs.SetInt("ScopeEquip",1);
 						PlayerPrefs.SetInt("ScopePurchased",1);
 		
-						bool isreal = true;
-			
-						if(isreal)
-						{
-							int temp = PlayerPrefs.GetInt("TotalExperience");
-					
-							temp -= ScopePrice;
-					
-							PlayerPrefs.SetInt("TotalExperience", temp);
-							
-							isreal = false;						 
-						}
+						int temp = PlayerPrefs.GetInt("TotalExperience");
+						temp -= ScopePrice;
+						PlayerPrefs.SetInt("TotalExperience", temp);
 					}
 				}
 			}
@@ -320,18 +311,9 @@ public class EquipScript : MonoBehaviour
 						PlayerPrefs.SetInt("ShotEquip",1);
 						PlayerPrefs.SetInt("ShotPurchased",1);
 						
-						bool isreal = true;
-			
-						if(isreal)
-						{
-							int temp = PlayerPrefs.GetInt("TotalExperience");
-					
-							temp -= ShotPrice;
-					
-							PlayerPrefs.SetInt("TotalExperience", temp);
-							
-							isreal = false;						 
-						}
+						int temp = PlayerPrefs.GetInt("TotalExperience");
+						temp -= ShotPrice;
+						PlayerPrefs.SetInt("TotalExperience", temp);
 					}
 				}
 			}
@@ -361,18 +343,9 @@ public class EquipScript : MonoBehaviour
 						PlayerPrefs.SetInt("PistolEquip",1);
 						PlayerPrefs.SetInt("PistolPurchased",1);
 						
-						bool isreal = true;
-			
-						if(isreal)
-						{
-							int temp = PlayerPrefs.GetInt("TotalExperience");
-					
-							temp -= PistolPrice;
-					
-							PlayerPrefs.SetInt("TotalExperience", temp);
-							
-							isreal = false;						 
-						}
+						int temp = PlayerPrefs.GetInt("TotalExperience");
+						temp -= PistolPrice;
+						PlayerPrefs.SetInt("TotalExperience", temp);
 					}
 				}
 			}
@@ -402,18 +375,9 @@ public class EquipScript : MonoBehaviour
 						PlayerPrefs.SetInt("GrenadeEquip",1);
 						PlayerPrefs.SetInt("GrenadePurchased",1);
 						
-						bool isreal = true;
-			
-						if(isreal)
-						{
-							int temp = PlayerPrefs.GetInt("TotalExperience");
-					
-							temp -= GrenadePrice;
-					
-							PlayerPrefs.SetInt("TotalExperience", temp);
-							
-							isreal = false;						 
-						}
+						int temp = PlayerPrefs.GetInt("TotalExperience");
+						temp -= GrenadePrice;
+						PlayerPrefs.SetInt("TotalExperience", temp);
 					}
 				}
 			}

@@ -85,8 +85,6 @@ public class HealthManager1 : MonoBehaviour {
 		// Drains 0.5 per frame in water, so 227 lasts about 454 frames, under 8 seconds at 60 fps.
 		if (watercollision.inwater == true) {
 			this.health = this.health - 0.5f;
-				} else if (watercollision.inwater == false) {
-						this.health = this.health;
 				}
 	}//end of HealthDecrease1()
 }//class
