@@ -1,5 +1,4 @@
 using UnityEngine;
-using CarControl = carControl2;
 
 public class TankConntrol2 : MonoBehaviour {
 
@@ -18,7 +17,7 @@ public class TankConntrol2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(CarControl.isfiring1 && CarControl.distance1 > 60f && CarControl.distance1 <70f){
+		if(carControl2.isfiring1 && carControl2.distance1 > 60f && carControl2.distance1 <70f){
 			speed=55f;
 			timer -= Time.deltaTime;
 			if (timer <= 0)
@@ -33,7 +32,7 @@ public class TankConntrol2 : MonoBehaviour {
 						timer= 4f;
 			}	
 		} 
-		if(CarControl.isfiring1 && CarControl.distance1 >= 40f && CarControl.distance1 <= 60f){
+		if(carControl2.isfiring1 && carControl2.distance1 >= 40f && carControl2.distance1 <= 60f){
 			speed=48f;
 			timer -= Time.deltaTime;
 			if (timer <= 0)
@@ -48,7 +47,7 @@ public class TankConntrol2 : MonoBehaviour {
 						timer= 4f;
 			}
 		}
-		if(CarControl.isfiring1 && CarControl.distance1 > 5f && CarControl.distance1 < 40f){
+		if(carControl2.isfiring1 && carControl2.distance1 > 5f && carControl2.distance1 < 40f){
 			speed=25f;
 			timer -= Time.deltaTime;
 			if (timer <= 0)
@@ -62,59 +61,6 @@ public class TankConntrol2 : MonoBehaviour {
 				Instantiate(Muzzle, point.transform.position, transform.rotation);
 						timer= 4f;
 			}
-		}
-		// Only the flagged blocks above fire. The repeats below would fire while the car holds fire
-		// and count the timer down a second time each frame.
-		return;
-
-		if(CarControl.distance1 > 60f && CarControl.distance1 <70f){
-			speed=55f;
-			timer -= Time.deltaTime;
-			if (timer <= 0)
-			{ 
-						// Instantiate Rigidbody
-				Rigidbody bulletfintanksec = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-
-						// Give it an initial forward velocity. The direction is along the z-axis of
-						// the missile launcher's coordinate system (tranform.forward).
-				bulletfintanksec.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
-				Instantiate(Muzzle, point.transform.position, transform.rotation);
-						timer= 4f;
-			}	
-		}
-		if(CarControl.distance1 >= 40f && CarControl.distance1 <= 60f){
-			speed=48f;
-			timer -= Time.deltaTime;
-			if (timer <= 0)
-			{ 
-						// Instantiate Rigidbody
-				Rigidbody bulletfintanksec = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-
-						// Give it an initial forward velocity. The direction is along the z-axis of
-						// the missile launcher's coordinate system (tranform.forward).
-				bulletfintanksec.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
-				Instantiate(Muzzle, point.transform.position, transform.rotation);
-						timer= 4f;
-			}
-		}
-		if(CarControl.distance1 > 5f && CarControl.distance1 < 40f){
-			speed=25f;
-			timer -= Time.deltaTime;
-			if (timer <= 0)
-			{ 
-						// Instantiate Rigidbody
-				Rigidbody bulletfintanksec = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-
-						// Give it an initial forward velocity. The direction is along the z-axis of
-						// the missile launcher's coordinate system (tranform.forward).
-				bulletfintanksec.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
-				Instantiate(Muzzle, point.transform.position, transform.rotation);
-						timer= 4f;
-			}
-		}
-
-
-		if(!CarControl.isfiring1){
 		}
 	}
 }

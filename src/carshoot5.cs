@@ -55,47 +55,5 @@ public class carshoot5 : MonoBehaviour {
 				timer = 2f;
 			}
 		}
-		// Only the flagged blocks above fire. The repeats below would fire while the car holds fire
-		// and count the timer down a second time each frame.
-		return;
-	
-		if (carcontrol5.distance1 > 60f && carcontrol5.distance1 < 70f) {
-			speed = 55f;
-			timer -= Time.deltaTime;
-			
-			if (timer <= 0f) {
-				Rigidbody cararm = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				cararm.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
-				Instantiate(Muzzle,point.transform.position,transform.rotation);
-				timer = 3f;
-			}
-		}
-		
-		
-		if (carcontrol5.distance1 >= 40f && carcontrol5.distance1 <= 60f ) {
-			speed = 48f;
-			timer -= Time.deltaTime;
-			
-			if (timer <= 0f) {
-				Rigidbody cararm = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				cararm.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
-				Instantiate(Muzzle,point.transform.position,transform.rotation);
-				timer = 2f;
-			}
-		}
-		
-		if (carcontrol5.distance1 > 5f && carcontrol5.distance1 < 40f) {
-			speed = 25f;
-			timer -= Time.deltaTime;
-			
-			if (timer <= 0f) {
-				Rigidbody cararm = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				cararm.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
-				Instantiate(Muzzle,point.transform.position,transform.rotation);
-				timer = 2f;
-			}
-		}
-
-
 	}
 }

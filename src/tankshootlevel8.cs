@@ -71,49 +71,4 @@ public class tankshootlevel8 : MonoBehaviour {
 				timer=4;
 				
 			}}
-		// Only the flagged blocks above fire. The repeats below would fire while the tank holds fire
-		// and count the timer down a second time each frame.
-		return;
-		
-		if(tanklevel8.distance1>=40 && tanklevel8.distance1<=60){
-			speed=48;
-			timer-= Time.deltaTime;
-			
-			
-			if(timer<=0)
-				
-				
-				
-			{
-				
-				Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position , transform.rotation) as Rigidbody;
-				
-				instantiatedProjectile.velocity = transform.TransformDirection (new Vector3 (0,0, speed ));
-				
-				
-				Instantiate(Muzzle, point.transform.position, transform.rotation);
-				timer=4f;
-				
-			}}
-		if(tanklevel8.distance1>5 && tanklevel8.distance1<40){
-			speed=25;
-			timer-= Time.deltaTime;
-			
-			
-			if(timer<=0)
-				
-				
-				
-			{
-				
-				Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position , transform.rotation) as Rigidbody;
-				
-				instantiatedProjectile.velocity = transform.TransformDirection (new Vector3 (0,0, speed ));
-				
-				
-				Instantiate(Muzzle, point.transform.position, transform.rotation);
-				timer=4f;
-				
-			}}	  
-		
 	}}
