@@ -4,7 +4,7 @@ using System.Collections;
 public class AutoDetect : MonoBehaviour {
 
 	private GameObject building;
-	private Vector3 differnce;
+	private Vector3 difference;
 	private Animator anim;
 	
 	// Use this for initialization
@@ -16,13 +16,13 @@ public class AutoDetect : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(building)
-			differnce = building.transform.position - transform.position;
-		Debug.Log (""+differnce);
+			difference = building.transform.position - transform.position;
+		Debug.Log (""+difference);
 	
 	}
 
 	void LateUpdate(){
-			if(differnce.x >= -55 && differnce.x <= 55 && building){
+			if(difference.x >= -55 && difference.x <= 55 && building){
 		
 			Quaternion rot1 = Quaternion.LookRotation(building.transform.position - transform.position);
 			transform.rotation = Quaternion.Slerp(transform.rotation, rot1, Time.deltaTime );

@@ -12,7 +12,7 @@ public class EnemyTank : MonoBehaviour {
 	bool isfiring;
 	bool fired;
 	bool check;
-	bool rr;
+	bool reloading;
 	int count;
 	private Animator anim;
 	// Use this for initialization
@@ -44,7 +44,7 @@ public class EnemyTank : MonoBehaviour {
 			StartCoroutine("wait");
 		}
 
-		if(!isfiring && check && !rr)
+		if(!isfiring && check && !reloading)
 		StartCoroutine("wait1");
 	}
 
@@ -54,13 +54,13 @@ public class EnemyTank : MonoBehaviour {
 
 	}
 	IEnumerator wait1(){
-		rr = true;
+		reloading = true;
 		StartCoroutine("www");
 		yield return new WaitForSeconds(3f);
 		isfiring = true;
 	}
 	IEnumerator www(){
 		yield return new WaitForSeconds(5f);
-		rr = false;
+		reloading = false;
 	}
 }

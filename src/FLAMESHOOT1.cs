@@ -39,10 +39,10 @@ public class FLAMESHOOT1 : MonoBehaviour
             timer -= Time.deltaTime;
             if (timer <= 0.0f)
             {
-                Rigidbody instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+                Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
                 // Velocity is along local z. At distance 50 the speed is 48, so the bullet moves
                 // 48 units per second forward.
-                instanstiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+                instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
                 Instantiate(Muzzle, point.transform.position, transform.rotation);
                 timer = 1.0f;
             }
@@ -55,8 +55,8 @@ public class FLAMESHOOT1 : MonoBehaviour
             timer -= Time.deltaTime;
             if (timer <= 0.0f)
             {
-                Rigidbody instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-                instanstiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+                Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+                instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
                 Instantiate(Muzzle, point.transform.position, transform.rotation);
                 timer = 1.0f;
             }
@@ -69,8 +69,8 @@ public class FLAMESHOOT1 : MonoBehaviour
             timer -= Time.deltaTime;
             if (timer <= 0.0f)
             {
-                Rigidbody instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-                instanstiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+                Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+                instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
                 Instantiate(Muzzle, point.transform.position, transform.rotation);
                 timer = 1.0f;
             }
@@ -83,8 +83,8 @@ public class FLAMESHOOT1 : MonoBehaviour
             timer -= Time.deltaTime;
             if (timer <= 0.0f)
             {
-                Rigidbody instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-                instanstiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+                Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+                instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
                 Instantiate(Muzzle, point.transform.position, transform.rotation);
                 timer = 1.0f;
             }
@@ -97,8 +97,8 @@ public class FLAMESHOOT1 : MonoBehaviour
             timer -= Time.deltaTime;
             if (timer <= 0.0f)
             {
-                Rigidbody instanstiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
-                instanstiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
+                Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+                instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, speed));
                 Instantiate(Muzzle, point.transform.position, transform.rotation);
                 timer = 1.0f;
             }

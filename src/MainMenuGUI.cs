@@ -69,10 +69,10 @@ public class MainMenuGUI : MonoBehaviour
         // A higher depth draws behind GUI with a lower depth.
         GUI.depth = 10;
 
-        float rx2 = Screen.width / native_width;  //<- scale
-        float ry2 = Screen.height / native_height; //<- scale
+        float rx = Screen.width / native_width;  //<- scale
+        float ry = Screen.height / native_height; //<- scale
 
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx2, ry2, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
 
         GUI.Box(PanelR, "Main Menu", Panel);
 

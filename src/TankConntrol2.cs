@@ -23,11 +23,11 @@ public class TankConntrol2 : MonoBehaviour {
 			if (timer <= 0)
 			{ 
 						// Instantiate Rigidbody
-				Rigidbody bulletfintanksec = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
 
 						// Give it an initial forward velocity. The direction is along the z-axis of
 						// the missile launcher's coordinate system (tranform.forward).
-				bulletfintanksec.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
+				instantiatedProjectile.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
 				Instantiate(Muzzle, point.transform.position, transform.rotation);
 						timer= 4f;
 			}	
@@ -38,11 +38,11 @@ public class TankConntrol2 : MonoBehaviour {
 			if (timer <= 0)
 			{ 
 						// Instantiate Rigidbody
-				Rigidbody bulletfintanksec = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
 
 						// Give it an initial forward velocity. The direction is along the z-axis of
 						// the missile launcher's coordinate system (tranform.forward).
-				bulletfintanksec.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
+				instantiatedProjectile.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
 				Instantiate(Muzzle, point.transform.position, transform.rotation);
 						timer= 4f;
 			}
@@ -53,11 +53,11 @@ public class TankConntrol2 : MonoBehaviour {
 			if (timer <= 0)
 			{ 
 						// Instantiate Rigidbody
-				Rigidbody bulletfintanksec = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
 
 						// Give it an initial forward velocity. The direction is along the z-axis of
 						// the missile launcher's coordinate system (tranform.forward).
-				bulletfintanksec.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
+				instantiatedProjectile.velocity = transform.TransformDirection (new Vector3(0, 0,speed));                       
 				Instantiate(Muzzle, point.transform.position, transform.rotation);
 						timer= 4f;
 			}

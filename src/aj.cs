@@ -10,7 +10,7 @@ public class aj : MonoBehaviour {
 	
 	
 	public GameObject game;
-	private float speeed=1f;
+	private float speed=1f;
 	private float move =1f;
 	// Use this for initialization
 	void Start () {
@@ -31,16 +31,16 @@ public class aj : MonoBehaviour {
 			var targetRotation = game.transform.position;
 			var rotation = Quaternion.LookRotation (targetRotation - transform.position, Vector3.up);
 			
-			transform.rotation = Quaternion.Slerp (transform.rotation, rotation, Time.deltaTime * speeed);
-			transform.position = Vector3.MoveTowards(transform.position,point.transform.position,speeed * Time.deltaTime);
+			transform.rotation = Quaternion.Slerp (transform.rotation, rotation, Time.deltaTime * speed);
+			transform.position = Vector3.MoveTowards(transform.position,point.transform.position,speed * Time.deltaTime);
 			transform.LookAt(point.transform.position);
 		}
 		if(move==2){
 			var targetRotation1 = game.transform.position;
 			var rotation1 = Quaternion.LookRotation (targetRotation1 - transform.position, Vector3.up);
 			
-			transform.rotation = Quaternion.Slerp (transform.rotation, rotation1, Time.deltaTime * speeed);
-			transform.position = Vector3.MoveTowards(transform.position,point1.transform.position,speeed * Time.deltaTime);
+			transform.rotation = Quaternion.Slerp (transform.rotation, rotation1, Time.deltaTime * speed);
+			transform.position = Vector3.MoveTowards(transform.position,point1.transform.position,speed * Time.deltaTime);
 			transform.LookAt(point1.transform.position);
 		}
 		

@@ -25,8 +25,8 @@ public class cardenasshipshooting1: MonoBehaviour {
 			timer -= Time.deltaTime;
 
 			if (timer <= 0f) {
-				Rigidbody cardenasshipshooting1 = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				cardenasshipshooting1.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+				Rigidbody instantiatedProjectile = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				instantiatedProjectile.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
 				Instantiate (Muzzle,point.transform.position,transform.rotation);
 				timer = 5f;
 			}
