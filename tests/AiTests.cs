@@ -60,7 +60,7 @@ public class AiTests : SceneTest
 	}
 
 	[Fact]
-	public void J22_Robot_WalksPointsAndFiresWhileSoldierNear()
+	public void Robot_WalksPointsAndFiresWhileSoldierNear()
 	{
 		robot r = Robot();
 		var seen = new List<int> { 1 };
@@ -94,7 +94,7 @@ public class AiTests : SceneTest
 	}
 
 	[Fact]
-	public void J22_Robot_BlowsUpOnlyOnACannonHit()
+	public void Robot_BlowsUpOnlyOnACannonHit()
 	{
 		robot r = Robot();
 		Host.Step(4, 0.25f);
@@ -125,7 +125,7 @@ public class AiTests : SceneTest
 	static Vector3 Way(string set, int i) { return NavigationManager.Instance.GetWaypointSet(set).Waypoints[i].position; }
 
 	[Fact]
-	public void J23_RainSoldiers_SpawnAdvanceFireAndDie()
+	public void RainSoldiers_SpawnAdvanceFireAndDie()
 	{
 		PlayerPrefs.SetInt("Mode", 1);
 		PlayerPrefs.SetInt("Sound", 0);
@@ -189,7 +189,7 @@ public class AiTests : SceneTest
 	}
 
 	[Fact]
-	public void J23_RainSoldiers_DefendAttacksAtFirstWaypointAndLeavesAtLast()
+	public void RainSoldiers_DefendAttacksAtFirstWaypointAndLeavesAtLast()
 	{
 		Probe.dodges = 0;
 		var enemies = new List<GameObject>();
@@ -220,7 +220,7 @@ public class AiTests : SceneTest
 	}
 
 	[Fact]
-	public void J23_RainSoldiers_SpawnGroupAfterTwiceTheSinglesKilledOrEachKillInDefend()
+	public void RainSoldiers_SpawnGroupAfterTwiceTheSinglesKilledOrEachKillInDefend()
 	{
 		Probe.made = 0;
 		GameObject sniper = Host.Prefab("Sniper");
@@ -253,7 +253,7 @@ public class AiTests : SceneTest
 	}
 
 	[Fact]
-	public void J26_TouchControls_ReadStickAndZonesTouchedOrNot()
+	public void TouchControls_ReadStickAndZonesTouchedOrNot()
 	{
 		var pad = Add<TouchController>("CF-FPP", c => {
 			c.sticks = new[] { new TouchStick() };
@@ -274,7 +274,7 @@ public class AiTests : SceneTest
 	}
 
 	[Fact]
-	public void J28_NoBehaviourYet_RunWithoutError()
+	public void NoBehaviourYet_RunWithoutError()
 	{
 		Obj("Player", Vector3.zero).tag = "Player";
 		Add<TowerControl1>("Tower");

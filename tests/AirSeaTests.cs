@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J20 helicopters and J21 ships and boats, stepped in quarter seconds (exact in float).
+// Helicopters, ships and boats, stepped in quarter seconds (exact in float).
 public class AirSeaTests : SceneTest
 {
 	const float F = 0.25f;
@@ -83,7 +83,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J20_Helicopters_LoopHitFireFallIntroAndCamera()
+	public void Helicopters_LoopHitFireFallIntroAndCamera()
 	{
 		helibehaviour1 a = null; helibehaviour2 b = null; GameObject[] p = null; GameObject mi = null, cam = null; Behaviour[] hud = null;
 		Level(1, () =>
@@ -134,7 +134,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J20_Helicopters_TwelveHitsRemoveAfterTwoSecondsAndScoreOnce()
+	public void Helicopters_TwelveHitsRemoveAfterTwoSecondsAndScoreOnce()
 	{
 		helibehaviour2 h = null;
 		Level(2, () => h = Heli<helibehaviour2>(Points()));
@@ -154,7 +154,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J20_Helicopters_LevelPicksPath()
+	public void Helicopters_LevelPicksPath()
 	{
 		helibehaviour1 a = null; helibehaviour2 b = null; GameObject[] p = null;
 		// Levels 4..6: a hit helicopter keeps its loop for 40 s, only then goes to point4 and fires.
@@ -193,7 +193,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J21_ShipsAndBoats_SailFireAndSink()
+	public void ShipsAndBoats_SailFireAndSink()
 	{
 		MonoBehaviour[] boats = null; enemyshiplevel3 ship = null;
 		Level(3, () =>
@@ -230,7 +230,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J21_ShipsAndBoats_FirstShotAfterDelayThenEveryFiveSeconds()
+	public void ShipsAndBoats_FirstShotAfterDelayThenEveryFiveSeconds()
 	{
 		MonoBehaviour boat = null;
 		Level(3, () => boat = Boat<tritonboatcontrol, tritonboatshooting>(0, 120));
@@ -246,7 +246,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J21_ShipsAndBoats_HitsRemoveAfterDelayAndScoreOnce()
+	public void ShipsAndBoats_HitsRemoveAfterDelayAndScoreOnce()
 	{
 		MonoBehaviour boat = null; enemyshiplevel3 ship = null;
 		Level(3, () => { boat = Boat<cardenasshipcontrol2, cardenasshipshooting2>(0, 120); ship = Ship(); });
@@ -267,7 +267,7 @@ public class AirSeaTests : SceneTest
 	}
 
 	[Fact]
-	public void J21_ShipsAndBoats_Level5ShipMovesOnTenSecondsAfterScore600()
+	public void ShipsAndBoats_Level5ShipMovesOnTenSecondsAfterScore600()
 	{
 		enemyshiplevel3 ship = null;
 		Level(5, () => ship = Ship());

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J24 cameras and aiming, J25 timed effects, J27 editor gizmos.
+// Cameras and aiming, timed effects, editor gizmos.
 public class CameraEffectTests : SceneTest
 {
 	// An object of the scene at (x, y, z) carrying the given scripts.
@@ -18,7 +18,7 @@ public class CameraEffectTests : SceneTest
 	static void Near(float expected, float actual) { Assert.InRange(actual, expected - 0.05f, expected + 0.05f); }
 
 	[Fact]
-	public void J24_Cameras_FlyTurnSpinFollowFaceAndAim()
+	public void Cameras_FlyTurnSpinFollowFaceAndAim()
 	{
 		Nearest.dis1 = Nearest.dis10 = 0;
 		Host.Axis("Mouse X", 1);
@@ -80,7 +80,7 @@ public class CameraEffectTests : SceneTest
 	}
 
 	[Fact]
-	public void J24_AutoDetect_StaysWhenBuildingBeyond55InX()
+	public void AutoDetect_StaysWhenBuildingBeyond55InX()
 	{
 		GameObject gunner = null;
 		Host.Build(() =>
@@ -100,7 +100,7 @@ public class CameraEffectTests : SceneTest
 	}
 
 	[Fact]
-	public void J24_MouseLook1_SingleAxisModesTurnOnlyTheirAxis()
+	public void MouseLook1_SingleAxisModesTurnOnlyTheirAxis()
 	{
 		Host.Axis("Mouse X", 1);
 		Host.Axis("Mouse Y", 1);
@@ -114,7 +114,7 @@ public class CameraEffectTests : SceneTest
 	}
 
 	[Fact]
-	public void J25_TimedEffects_PushFadeFlySwitchAndRemove()
+	public void TimedEffects_PushFadeFlySwitchAndRemove()
 	{
 		GameObject shell = null, flash = null, flash2 = null, off = null, on = null, bullet = null;
 		GameObject[] removers = null;
@@ -153,7 +153,7 @@ public class CameraEffectTests : SceneTest
 	}
 
 	[Fact]
-	public void J27_Gizmos_DrawnAtTheObjects()
+	public void Gizmos_DrawnAtTheObjects()
 	{
 		Host.Build(() =>
 		{
@@ -182,7 +182,7 @@ public class CameraEffectTests : SceneTest
 	}
 
 	[Fact]
-	public void J27_WaypointCam_DrawsNothingWhenDrawIsOff()
+	public void WaypointCam_DrawsNothingWhenDrawIsOff()
 	{
 		Add<WaypointCam>("Waypoints", w => w.draw = false);
 		Host.DrawGizmos();

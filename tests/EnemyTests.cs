@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// J18 patrolling soldiers and J19 enemy vehicles. Their scripts are near-copies with the same public
+// Patrolling soldiers and enemy vehicles. Their scripts are near-copies with the same public
 // fields, so one helper builds any of them (dynamic sets the fields by name).
 public class EnemyTests : SceneTest
 {
@@ -84,7 +84,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_PatrollingSoldiers_PatrolFireInBandDieOnce()
+	public void PatrollingSoldiers_PatrolFireInBandDieOnce()
 	{
 		score sc = Begin();
 		Type[] men = { typeof(FlameBehaviour1), typeof(flamebehaviour2), typeof(flamebehaviour3), typeof(flamebehaviour4), typeof(JComandoBehavior), typeof(JComandoBehavior4) };
@@ -169,7 +169,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_PatrollingSoldiers_ShotSpeedFollowsRangeBand()
+	public void PatrollingSoldiers_ShotSpeedFollowsRangeBand()
 	{
 		score sc = Begin();
 		Component man = Soldier(typeof(FlameBehaviour1), typeof(FLAMESHOOT1), 0, 0, sc);
@@ -188,7 +188,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_PatrollingSoldiers_EachShooterUsesItsOwnSoldier()
+	public void PatrollingSoldiers_EachShooterUsesItsOwnSoldier()
 	{
 		score sc = Begin();
 		Type[] men = { typeof(FlameBehaviour1), typeof(flamebehaviour2), typeof(flamebehaviour3), typeof(flamebehaviour4), typeof(JComandoBehavior) };
@@ -221,7 +221,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_PatrollingSoldiers_WalkPointsOneTwoThreeInTurn()
+	public void PatrollingSoldiers_WalkPointsOneTwoThreeInTurn()
 	{
 		score sc = Begin();
 		player.transform.position = new Vector3(0, 0, -500);
@@ -238,7 +238,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void J19_EnemyVehicles_FaceFireExplodeScoreOnceAndLoop()
+	public void EnemyVehicles_FaceFireExplodeScoreOnceAndLoop()
 	{
 		score sc = Begin();
 		Type[] kinds = { typeof(carControl2), typeof(carcontrol4), typeof(carcontrol5), typeof(tanklevel8), typeof(Level2TankBehaviour), typeof(Level2TankBehaviour2) };
@@ -316,7 +316,7 @@ public class EnemyTests : SceneTest
 	}
 
 	[Fact]
-	public void J19_EnemyVehicles_CarsTakeTenHitsTanksFifteen()
+	public void EnemyVehicles_CarsTakeTenHitsTanksFifteen()
 	{
 		score sc = Begin();
 		Component car = Vehicle(typeof(carcontrol4), typeof(carshoot4), 0, 65);

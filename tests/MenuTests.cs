@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J1..J5: main menu, quit dialogs, weapon shop, mission select and level select.
+// The main menu, quit dialogs, weapon shop, mission select and level select.
 public class MenuTests : SceneTest
 {
 	static GameObject lastMusic;
@@ -21,10 +21,10 @@ public class MenuTests : SceneTest
 			menu.AddComponent<AudioSource>();
 			MainMenuGUI gui = menu.AddComponent<MainMenuGUI>();
 			gui.sound = new AudioClip { name = "click" };
-			gui.NewGameR = B(0);
-			gui.MusicR = gui.MusicOffR = B(1);
-			gui.SoundR = gui.SoundOffR = B(2);
-			gui.EquipR = B(3);
+			gui.NewGameR = Button(0);
+			gui.MusicR = gui.MusicOffR = Button(1);
+			gui.SoundR = gui.SoundOffR = Button(2);
+			gui.EquipR = Button(3);
 			lastMusic = new GameObject("GameMusic");
 			lastMusic.AddComponent<AudioSource>();
 			lastMusic.AddComponent<MusicManager>().sound = new AudioClip { name = "theme" };
@@ -35,9 +35,9 @@ public class MenuTests : SceneTest
 			var go = new GameObject("MissionSelect");
 			go.AddComponent<AudioSource>();
 			MissionSelection4 m = go.AddComponent<MissionSelection4>();
-			m.menuR = B(0);
-			m.startR = B(1);
-			m.no1R = B(2); m.no2R = B(3); m.no3R = B(4); m.no4R = B(5); m.no5R = B(6);
+			m.menuR = Button(0);
+			m.startR = Button(1);
+			m.no1R = Button(2); m.no2R = Button(3); m.no3R = Button(4); m.no4R = Button(5); m.no5R = Button(6);
 			m.lock2Text = Tex("lock2"); m.lock3Text = Tex("lock3"); m.lock4Text = Tex("lock4"); m.lock5Text = Tex("lock5");
 		});
 		for (int i = 2; i <= 6; i++) Host.Scene(i, "Mission" + (i - 1), () => { });
@@ -46,21 +46,21 @@ public class MenuTests : SceneTest
 			var go = new GameObject("LevelSelect");
 			go.AddComponent<AudioSource>();
 			LevelSelection_D l = go.AddComponent<LevelSelection_D>();
-			l.menuR = B(0);
-			l.GL1R = B(1); l.GL2R = B(2); l.GL3R = B(3); l.GL4R = B(4); l.GL5R = B(5);
+			l.menuR = Button(0);
+			l.GL1R = Button(1); l.GL2R = Button(2); l.GL3R = Button(3); l.GL4R = Button(4); l.GL5R = Button(5);
 			l.lockTex2 = Tex("lock2"); l.lockTex3 = Tex("lock3"); l.lockTex4 = Tex("lock4"); l.lockTex5 = Tex("lock5");
 		});
 		Host.Scene(8, "Equip", () => { });
 		Host.Scene(9, "Exit", () =>
 		{
 			ExitGameGUI e = new GameObject("Exit").AddComponent<ExitGameGUI>();
-			e.yesR = B(0);
-			e.noR = B(1);
+			e.yesR = Button(0);
+			e.noR = Button(1);
 		});
 	}
 
 	[Fact]
-	public void J1_MainMenu_ButtonsSwitchMusicSoundAndScenes()
+	public void MainMenu_ButtonsSwitchMusicSoundAndScenes()
 	{
 		Scenes();
 		PlayerPrefs.SetInt("Music", 1);
@@ -100,7 +100,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J1_MainMenu_SoundOneSilencesClickAndMusicZeroKeepsClip()
+	public void MainMenu_SoundOneSilencesClickAndMusicZeroKeepsClip()
 	{
 		Scenes();
 		PlayerPrefs.SetInt("Sound", 1);
@@ -114,9 +114,9 @@ public class MenuTests : SceneTest
 		Assert.Empty(Host.OneShots);
 	}
 
-	// Issue 5: the menu's Music choice (int "Music") must reach the select screens.
+	// The menu's Music choice (int "Music") must reach the select screens.
 	[Fact]
-	public void J1_MainMenu_MusicOffMutesSelectScreens()
+	public void MainMenu_MusicOffMutesSelectScreens()
 	{
 		Scenes();
 		PlayerPrefs.SetInt("Music", 1);
@@ -132,7 +132,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J2_QuitDialogs_ExitSceneShowsAdAndAnswers()
+	public void QuitDialogs_ExitSceneShowsAdAndAnswers()
 	{
 		Scenes();
 		StartApp.StartAppWrapper.showRequests = 0;
@@ -152,9 +152,9 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J2_QuitDialogs_InGameQuitHoldsTimeUntilAnswered()
+	public void QuitDialogs_InGameQuitHoldsTimeUntilAnswered()
 	{
-		Add<InExitGameGUI>("Quit", g => { g.yesR = B(0); g.noR = B(1); });
+		Add<InExitGameGUI>("Quit", g => { g.yesR = Button(0); g.noR = Button(1); });
 		Host.Step();
 		InExitGameGUI.isQuit = true;
 		Host.Step(3);
@@ -185,18 +185,18 @@ public class MenuTests : SceneTest
 			new GameObject("Pistol").transform.position = new Vector3(-10, 0, 0);
 			new GameObject("DM51A1").transform.position = new Vector3(0, 0, -10);
 			shop = new GameObject("Shop").AddComponent<EquipScript>();
-			shop.NextR = B(0);
-			shop.PreviousR = B(1);
-			shop.ScopeR = B(2);
-			shop.EqScopeR = shop.EqShotR = shop.EqPistolR = shop.EqGrenadeR = B(3);
-			shop.BackR = B(4);
+			shop.NextR = Button(0);
+			shop.PreviousR = Button(1);
+			shop.ScopeR = Button(2);
+			shop.EqScopeR = shop.EqShotR = shop.EqPistolR = shop.EqGrenadeR = Button(3);
+			shop.BackR = Button(4);
 		});
 		Host.Step();
 		return shop;
 	}
 
 	[Fact]
-	public void J3_WeaponShop_CyclesWeaponsAndBuysWithXp()
+	public void WeaponShop_CyclesWeaponsAndBuysWithXp()
 	{
 		PlayerPrefs.SetInt("TotalExperience", 2500);
 		EquipScript shop = Shop();
@@ -219,7 +219,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J3_WeaponShop_ScopeAndGrenadeOnlyForTheirPrice()
+	public void WeaponShop_ScopeAndGrenadeOnlyForTheirPrice()
 	{
 		PlayerPrefs.SetInt("TotalExperience", 1200);
 		Shop();
@@ -241,7 +241,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J4_MissionSelect_PicksMissionStartsItAndGoesBack()
+	public void MissionSelect_PicksMissionStartsItAndGoesBack()
 	{
 		Scenes();
 		PlayerPrefs.SetInt("L2", 1);
@@ -258,7 +258,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J4_MissionSelect_LockedMissionDoesNotStart()
+	public void MissionSelect_LockedMissionDoesNotStart()
 	{
 		Scenes();
 		PlayerPrefs.SetInt("L2", 1);
@@ -276,7 +276,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J5_LevelSelect_OpenLevelsLoadLockedOnesDoNot()
+	public void LevelSelect_OpenLevelsLoadLockedOnesDoNot()
 	{
 		Scenes();
 		PlayerPrefs.SetInt("L2", 1);
@@ -293,7 +293,7 @@ public class MenuTests : SceneTest
 		Host.Load(7);
 		Tap(0);
 		Assert.Equal(0, Application.loadedLevel);
-		Add<tempScript>("Temp", t => t.tempR = B(9));
+		Add<tempScript>("Temp", t => t.tempR = Button(9));
 		Tap(9);
 		Assert.Equal(1, Application.loadedLevel);
 		PlayerPrefs.SetInt("L6", 1);

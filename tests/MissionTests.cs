@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J10..J14: mission HUD and completion, mission complete, game over, player health, ads.
+// The mission HUD and completion, mission complete, game over, player health, ads.
 public class MissionTests : SceneTest
 {
 	static AdmobVNTIS_Interstitial ad;
@@ -19,7 +19,7 @@ public class MissionTests : SceneTest
 		new GameObject("Time").AddComponent<time>();
 		score s = new GameObject("Score").AddComponent<score>();
 		s.interstitial = ad.gameObject;
-		s.next = B(0); s.maintext = B(1);
+		s.next = Button(0); s.maintext = Button(1);
 	}
 
 	static void Level(int index, string name, System.Action build)
@@ -31,7 +31,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J10_MissionHud_CompletesLevelAfterThresholdAndWait()
+	public void MissionHud_CompletesLevelAfterThresholdAndWait()
 	{
 		Host.Scene(2, "levels2", () => { });
 		Level(1, "levels1", Hud);
@@ -64,7 +64,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J10_MissionHud_ClockRunsOutToGameOver()
+	public void MissionHud_ClockRunsOutToGameOver()
 	{
 		end2.isOver = false;
 		Level(2, "levels2", Hud);
@@ -82,7 +82,7 @@ public class MissionTests : SceneTest
 		Level(index, name, () =>
 		{
 			c = new GameObject("Complete").AddComponent<LevelComplete>();
-			c.restartR = B(0); c.MainMenuR = B(1); c.NextR = B(2);
+			c.restartR = Button(0); c.MainMenuR = Button(1); c.NextR = Button(2);
 		});
 		LevelComplete.isComplete = true;
 		Host.Step(3);
@@ -90,14 +90,14 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_MissionComplete_UnlocksNextMissionOnce()
+	public void MissionComplete_UnlocksNextMissionOnce()
 	{
 		Host.Scene(1, "MissionSelect", () =>
 		{
 			var go = new GameObject("MissionSelect");
 			go.AddComponent<AudioSource>();
 			MissionSelection4 m = go.AddComponent<MissionSelection4>();
-			m.startR = B(1); m.no2R = B(3);
+			m.startR = Button(1); m.no2R = Button(3);
 			m.lock2Text = new Texture2D(1, 1) { name = "lock2" };
 		});
 		Host.Scene(3, "2", () => { });
@@ -120,7 +120,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_MissionComplete_LastMissionGives2000NoNextStartAgainAndExit()
+	public void MissionComplete_LastMissionGives2000NoNextStartAgainAndExit()
 	{
 		LevelComplete c = Complete(6, "5");
 		Assert.Equal(2000, PlayerPrefs.GetInt("TotalExperience"));
@@ -143,12 +143,12 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_GameOver_StopsTimeRestartsAndExits()
+	public void GameOver_StopsTimeRestartsAndExits()
 	{
 		Level(1, "levels1", () =>
 		{
 			GameOver g = new GameObject("GameOver").AddComponent<GameOver>();
-			g.restartR = B(1); g.MainMenuR = B(2);
+			g.restartR = Button(1); g.MainMenuR = Button(2);
 		});
 		GameOver.isOver = true;
 		Host.Step();
@@ -167,12 +167,12 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_GameOver_End1DisablesHudAndShowsScore()
+	public void GameOver_End1DisablesHudAndShowsScore()
 	{
 		Level(1, "levels1", () =>
 		{
 			Hud();
-			new GameObject("End").AddComponent<end1>().maintext = B(3);
+			new GameObject("End").AddComponent<end1>().maintext = Button(3);
 		});
 		Get<score>("Score").GameScore = 300;
 		end1.isOver = true;
@@ -187,14 +187,14 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_GameOver_End2AsksInterstitialOnce()
+	public void GameOver_End2AsksInterstitialOnce()
 	{
 		Level(1, "levels1", () =>
 		{
 			Hud();
 			end2 e = new GameObject("End").AddComponent<end2>();
 			e.interstitial = ad.gameObject;
-			e.maintext = B(3);
+			e.maintext = Button(3);
 		});
 		end2.isOver = true;
 		Host.Step(5);
@@ -223,7 +223,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_PlayerHealth_HitsCostPickupHealsZeroEndsGame()
+	public void PlayerHealth_HitsCostPickupHealsZeroEndsGame()
 	{
 		HealthManager1 p = Player(1, () =>
 		{
@@ -252,7 +252,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_PlayerHealth_BulletsVanishAfterTheirSecondsUnlessTheyHitPlayer()
+	public void PlayerHealth_BulletsVanishAfterTheirSecondsUnlessTheyHitPlayer()
 	{
 		HealthManager1 p = Player(1, () =>
 		{
@@ -278,7 +278,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_PlayerHealth_WaterDrainsInLevels6To8AndLevels9To11LeaveIt()
+	public void PlayerHealth_WaterDrainsInLevels6To8AndLevels9To11LeaveIt()
 	{
 		HealthManager1 p = Player(6, () => new GameObject("Water").AddComponent<watercollision>());
 		Collider c = p.gameObject.AddComponent<BoxCollider>();
@@ -294,7 +294,7 @@ public class MissionTests : SceneTest
 	}
 
 	[Fact]
-	public void J14_Ads_StartAsksBannerAndInterstitial()
+	public void Ads_StartAsksBannerAndInterstitial()
 	{
 		AdmobVNTIS banner = Add<AdmobVNTIS>("Banner");
 		AdmobVNTIS_Interstitial inter = Add<AdmobVNTIS_Interstitial>("Interstitial");

@@ -19,6 +19,6 @@ public abstract class SceneTest : IDisposable
 	}
 
 	// Button i of a row of 90-unit buttons, and a click on it followed by one frame.
-	protected static Rect B(int i) { return new Rect(i * 100, 0, 90, 90); }
+	protected static Rect Button(int i) { return new Rect(i * 100, 0, 90, 90); }
 	protected static void Tap(int i) { Host.Click(i * 100 + 45, 45); Host.Step(); }
 }

@@ -7,19 +7,19 @@ public class ScreenTests : SceneTest
 {
 	public ScreenTests() { GameOver.isOver = LevelComplete.isComplete = InExitGameGUI.isQuit = guncamera.gun1 = guncamera.gun2 = guncamera.gun3 = false; }
 
-	static string On(params GameObject[] g) { return string.Concat(g.Select(o => o.activeInHierarchy ? "1" : "0")); }
+	static string ActiveFlags(params GameObject[] g) { return string.Concat(g.Select(o => o.activeInHierarchy ? "1" : "0")); }
 	static Texture2D Lock(string n) { return new Texture2D(1, 1) { name = n }; }
 	static string Locks() { return string.Join(",", Host.Textures.Select(t => t.name)); }
 
-	// J6: 0..18 by number, then the named scenes the level buttons load.
+	// World select: 0..18 by number, then the named scenes the level buttons load.
 	static void Scenes()
 	{
 		string[] names = { "GunLevelSeletion", "Level2", "Level3", "Level4" };
 		for (int i = 0; i < 23; i++) Host.Scene(i, i < 19 ? "s" + i : names[i - 19], () => { });
 	}
-	static void Worlds(levels s) { s.jungleR = B(0); s.desertR = B(1); s.snowR = B(2); s.waterR = B(3); s.menuR = B(4); s.level1 = B(5); s.level2 = B(6); s.level3 = B(7); s.level4 = B(8); s.leveltex2 = Lock("2"); s.leveltex3 = Lock("3"); s.leveltex4 = Lock("4"); }
-	static void Desert(desertlevel s) { s.backR = B(0); s.desertR = B(1); s.level2 = B(2); s.l3 = B(3); s.leveltex2 = Lock("5"); s.leveltex3 = Lock("6"); }
-	static void Water(waterlevel s) { s.backR = B(0); s.waterR = B(1); s.level2 = B(2); s.level3 = B(3); s.leveltex2 = Lock("11"); s.leveltex3 = Lock("12"); }
+	static void Worlds(levels s) { s.jungleR = Button(0); s.desertR = Button(1); s.snowR = Button(2); s.waterR = Button(3); s.menuR = Button(4); s.level1 = Button(5); s.level2 = Button(6); s.level3 = Button(7); s.level4 = Button(8); s.leveltex2 = Lock("2"); s.leveltex3 = Lock("3"); s.leveltex4 = Lock("4"); }
+	static void Desert(desertlevel s) { s.backR = Button(0); s.desertR = Button(1); s.level2 = Button(2); s.l3 = Button(3); s.leveltex2 = Lock("5"); s.leveltex3 = Lock("6"); }
+	static void Water(waterlevel s) { s.backR = Button(0); s.waterR = Button(1); s.level2 = Button(2); s.level3 = Button(3); s.leveltex2 = Lock("11"); s.leveltex3 = Lock("12"); }
 	// Opens the screen on an empty scene 1, clicks button i; the level then loaded (1: none).
 	static int[] Press<T>(Action<T> set, params int[] buttons) where T : Component
 	{
@@ -27,7 +27,7 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J6_WorldSelect_WorldsBackAndLevelsByKey()
+	public void WorldSelect_WorldsBackAndLevelsByKey()
 	{
 		Scenes();
 		Assert.Equal(new[] { 15, 16, 17, 18, 0, 19, 1, 1, 1 }, Press<levels>(Worlds, 0, 1, 2, 3, 4, 5, 6, 7, 8));
@@ -43,7 +43,7 @@ public class ScreenTests : SceneTest
 		Assert.Equal("", Locks());
 	}
 
-	// J7: the four models, gundisable's three, the orbiting camera and the menu's back button.
+	// Gun showcase: the four models, gundisable's three, the orbiting camera and the menu's back button.
 	static GameObject[] Showcase()
 	{
 		GameObject[] m = null;
@@ -55,22 +55,22 @@ public class ScreenTests : SceneTest
 			m[8].transform.position = new Vector3(10, 0, 0);
 			m[9].transform.position = new Vector3(0, 0, 5);
 			var g = m[8].AddComponent<guncamera>();
-			g.gun = m[7].transform; g.counter = B(0); g.counter1 = B(1); g.play = B(2); g.back = B(3);
+			g.gun = m[7].transform; g.counter = Button(0); g.counter1 = Button(1); g.play = Button(2); g.back = Button(3);
 			var d = m[7].AddComponent<gundisable>();
 			d.dunone = m[4]; d.duntwo = m[5]; d.dunthree = m[6];
 			m[9].AddComponent<showcasecam>().rotationPoint = m[7].transform;
-			new GameObject("Menu").AddComponent<gunguiselection>().back = B(4);
+			new GameObject("Menu").AddComponent<gunguiselection>().back = Button(4);
 		});
 		Host.Load(15);
 		return m;
 	}
 
 	[Fact]
-	public void J7_GunShowcase_ArrowsCycleModelsAndOrbit()
+	public void GunShowcase_ArrowsCycleModelsAndOrbit()
 	{
 		GameObject[] m = Showcase();
 		Host.Step(45, 0.1f);
-		Assert.Equal("1000100", On(m.Take(7).ToArray()));
+		Assert.Equal("1000100", ActiveFlags(m.Take(7).ToArray()));
 		Assert.True(guncamera.gun1);
 		Assert.True(Vector3.Distance(new Vector3(0, 0, -10), m[8].transform.position) < 0.01f);
 		Assert.True(Vector3.Distance(new Vector3(5, 0, 0), m[9].transform.position) < 0.01f);
@@ -78,10 +78,10 @@ public class ScreenTests : SceneTest
 		for (int i = 0; i < 4; i++)
 		{
 			Tap(0); Host.Step(2);
-			Assert.Equal(next[i], On(m.Take(7).ToArray()));
+			Assert.Equal(next[i], ActiveFlags(m.Take(7).ToArray()));
 		}
 		Tap(1); Host.Step(2);
-		Assert.Equal("0001010", On(m.Take(7).ToArray()));
+		Assert.Equal("0001010", ActiveFlags(m.Take(7).ToArray()));
 		foreach (int b in new[] { 2, 3, 4 })
 		{
 			Showcase();
@@ -91,22 +91,22 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J7_GunDisable_ShowsTheFirstRaisedFlag()
+	public void GunDisable_ShowsTheFirstRaisedFlag()
 	{
 		GameObject[] m = { new GameObject("a"), new GameObject("b"), new GameObject("c") };
 		Add<gundisable>("Hand", d => { d.dunone = m[0]; d.duntwo = m[1]; d.dunthree = m[2]; });
 		Host.Step();
-		Assert.Equal("000", On(m));
+		Assert.Equal("000", ActiveFlags(m));
 		string[] seen = { "001", "010", "100" };
 		for (int i = 0; i < 3; i++)
 		{
 			guncamera.gun3 = true; guncamera.gun2 = i > 0; guncamera.gun1 = i > 1;
 			Host.Step();
-			Assert.Equal(seen[i], On(m));
+			Assert.Equal(seen[i], ActiveFlags(m));
 		}
 	}
 
-	// J8/J9: a mission scene "levelsN" with the HUD objects, then `extra`.
+	// Brief and pause: a mission scene "levelsN" with the HUD objects, then `extra`.
 	static readonly string[] HudNames = { "Pause & Quit", "Health", "CF-FPP", "Score", "Time" };
 	static string Hud() { return string.Concat(HudNames.Select(n => GameObject.Find(n).GetComponent<MonoBehaviour>().enabled ? "1" : "0")); }
 	static void Level(int n, Action extra = null)
@@ -114,7 +114,7 @@ public class ScreenTests : SceneTest
 		Host.Scene(n, "levels" + n, () =>
 		{
 			var p = new GameObject("Pause & Quit").AddComponent<PauseGame>();
-			p.pause = B(0); p.resume = B(1); p.restart = B(2); p.menu = B(3); p.yestext = B(4); p.notext = B(5);
+			p.pause = Button(0); p.resume = Button(1); p.restart = Button(2); p.menu = Button(3); p.yestext = Button(4); p.notext = Button(5);
 			new GameObject("Health").AddComponent<health>();
 			new GameObject("CF-FPP").AddComponent<TouchController>();
 			new GameObject("Score").AddComponent<score>();
@@ -128,16 +128,16 @@ public class ScreenTests : SceneTest
 		Level(k, () =>
 		{
 			var b = new GameObject("Brief");
-			if (k == 1) b.AddComponent<leveldescription>().okay = B(6);
-			else if (k == 2) b.AddComponent<leveldescription2>().okay = B(6);
-			else b.AddComponent<leveldescription3>().okay = B(6);
+			if (k == 1) b.AddComponent<leveldescription>().okay = Button(6);
+			else if (k == 2) b.AddComponent<leveldescription2>().okay = Button(6);
+			else b.AddComponent<leveldescription3>().okay = Button(6);
 		});
 	}
 	static readonly string[] Briefs = { "4 enemies", "9 enemies", "7 Enemies ship" };
 	static bool Shown(int k) { return Host.Texts.Any(t => t.Contains(Briefs[k - 1])); }
 
 	[Fact]
-	public void J8_MissionBrief_HidesHudUntilOk()
+	public void MissionBrief_HidesHudUntilOk()
 	{
 		for (int k = 1; k <= 3; k++)
 		{
@@ -156,7 +156,7 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J8_MissionBrief_TimerCloses2At40And3At30()
+	public void MissionBrief_TimerCloses2At40And3At30()
 	{
 		for (int k = 2; k <= 3; k++)
 		{
@@ -170,7 +170,7 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_PauseGame_PauseResumeAndRestartEachLevel()
+	public void PauseGame_PauseResumeAndRestartEachLevel()
 	{
 		for (int n = 1; n <= 12; n++)
 		{
@@ -195,7 +195,7 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_PauseGame_EscapeAsksToQuit()
+	public void PauseGame_EscapeAsksToQuit()
 	{
 		Level(3);
 		Host.Step();
@@ -217,7 +217,7 @@ public class ScreenTests : SceneTest
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// J9: PauseG in the mission scene named k ("1".."5").
+	// PauseG in the mission scene named k ("1".."5").
 	static GameObject Mission(int k)
 	{
 		GameObject cf = null;
@@ -227,7 +227,7 @@ public class ScreenTests : SceneTest
 			cf = new GameObject("CF-FPP");
 			cf.AddComponent<TouchController>();
 			var p = new GameObject("Pause").AddComponent<PauseG>();
-			p.pause_btnR = B(0); p.resumeR = B(1); p.restartR = B(2); p.MainMenuR = B(3);
+			p.pause_btnR = Button(0); p.resumeR = Button(1); p.restartR = Button(2); p.MainMenuR = Button(3);
 		});
 		Host.Load(k);
 		Host.Step();
@@ -235,7 +235,7 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_PauseG_PauseResumeRestartExit()
+	public void PauseG_PauseResumeRestartExit()
 	{
 		GameObject cf = Mission(2);
 		Tap(0); Host.Step();
@@ -257,7 +257,7 @@ public class ScreenTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_PauseG_BriefByMissionAndNoPauseOnceOver()
+	public void PauseG_BriefByMissionAndNoPauseOnceOver()
 	{
 		string[] brief = { "first mission", "Second mission", "third mission", "most difficult", "last mission" };
 		for (int k = 1; k <= 5; k++)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J15..J17: the DFGUI menu, the tank mission's controls and the enemy tank.
+// The DFGUI menu, the tank mission's controls and the enemy tank.
 public class TankUiTests : SceneTest
 {
 	// On a missile prefab: counts the copies that come into the scene.
@@ -94,7 +94,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J15_DfguiMenu_PlaySoundsSliderAndStartLoadTheChosenLevel()
+	public void DfguiMenu_PlaySoundsSliderAndStartLoadTheChosenLevel()
 	{
 		Sounds.sound = true;
 		Levels();
@@ -164,7 +164,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J15_DfguiMenu_SliderStopsAtEndsAndButtonsPickTheirLevel()
+	public void DfguiMenu_SliderStopsAtEndsAndButtonsPickTheirLevel()
 	{
 		dfButton next;
 		nextSlider s = Slider(out next);
@@ -196,7 +196,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J16_TankControls_StartFireHitZoomAndFinish()
+	public void TankControls_StartFireHitZoomAndFinish()
 	{
 		TankScene();
 		StopAnim.is_started = false;
@@ -262,7 +262,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J16_TankControls_TankFireLockedUntilBothReloadSpritesRefill()
+	public void TankControls_TankFireLockedUntilBothReloadSpritesRefill()
 	{
 		TankScene();
 		Host.Step();
@@ -280,7 +280,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J17_EnemyTank_AimsFiresInVolleysTurretFollowsAndDies()
+	public void EnemyTank_AimsFiresInVolleysTurretFollowsAndDies()
 	{
 		Shot.n = 0;
 		At("Model_Vehicles_Tank", new Vector3(10, 1, 0));
@@ -340,7 +340,7 @@ public class TankUiTests : SceneTest
 	}
 
 	[Fact]
-	public void J17_EnemyTank_ItsOwnThirdRocketKillsAndOpensNoWallsUntagged()
+	public void EnemyTank_ItsOwnThirdRocketKillsAndOpensNoWallsUntagged()
 	{
 		At("Model_Vehicles_Tank", Vector3.zero);
 		BoxCollider wall = new GameObject("Base [Wall01]").AddComponent<BoxCollider>();
