@@ -40,19 +40,12 @@ public class EnemyTank : MonoBehaviour {
 			fired = true;
 			isfiring = false;
 			Instantiate(missle,point.transform.position,point.transform.rotation);
-
-			StartCoroutine("wait");
 		}
 
 		if(!isfiring && check && !reloading)
 		StartCoroutine("wait1");
 	}
 
-	IEnumerator wait(){
-		yield return new WaitForSeconds(.1f);
-		isfiring = false;
-
-	}
 	IEnumerator wait1(){
 		reloading = true;
 		StartCoroutine("www");
